@@ -1,0 +1,108 @@
+using System.IO;
+using System.Windows.Forms;
+using System.Diagnostics;
+using System.Reflection;
+
+
+namespace Competent_Media_Player
+{
+	#region ◆ ヘルプ機能クラス ◆
+
+	/// <summary>
+	/// ヘルプ機能クラス
+	/// </summary>
+	public class HelpFunction
+	{
+		#region ・ヘルプファイルを開く
+
+		/// <summary>
+		/// ヘルプファイルを開く
+		/// </summary>
+		public void ShowHelpFile()
+		{
+			// Resolves against the entry assembly's folder, not the working directory, so the file
+			// is found wherever the player was started from.
+			Assembly nowAssembly = Assembly.GetEntryAssembly();
+			string helpPath = Path.GetDirectoryName(nowAssembly.Location) + @"\" + "Competent Media Player Help.chm";
+
+			if (File.Exists(helpPath) == true)
+			{
+				ProcessStartInfo procInfo = new ProcessStartInfo();
+
+				procInfo.FileName = helpPath;
+
+				// The .chm is opened by its file association; nothing here waits on or keeps the
+				// started process.
+				Process.Start(procInfo);
+			}
+			else
+			{
+				// A missing file shows an error box instead of throwing, so the menu action cannot
+				// crash the player.
+				MessageBox.Show("ヘルプファイルがディレクトリに無いので開くことができません！", "プロセスの起動エラー",
+								MessageBoxButtons.OK, MessageBoxIcon.Error);
+			}
+		}
+
+		#endregion
+
+		#region ・リリースノートを開く
+
+		/// <summary>
+		/// リリースノートを開く
+		/// </summary>
+		public void ShowReleaseNote()
+		{
+			Assembly nowAssembly = Assembly.GetEntryAssembly();
+			// The release notes sit beside the executable as a text file and open in whatever
+			// program handles .txt files.
+			string notepadPath = Path.GetDirectoryName(nowAssembly.Location) + @"\" + "リリースノート.txt";
+
+			if (File.Exists(notepadPath) == true)
+			{
+				ProcessStartInfo procInfo = new ProcessStartInfo();
+
+				procInfo.FileName = notepadPath;
+
+				Process.Start(procInfo);
+			}
+			else
+			{
+				MessageBox.Show("リリースノートがディレクトリに無いので開くことができません！", "プロセスの起動エラー",
+								MessageBoxButtons.OK, MessageBoxIcon.Error);
+			}
+		}
+
+		#endregion
+
+		#region ・アップデートの調査
+
+		/// <summary>
+		/// アップデートの調査
+		/// </summary>
+		public void UpdateSearch(Form form)
+		{
+			UpdateSearcher uSearcher = new UpdateSearcher();
+			// Modal over the given form, so the caller is blocked until the update dialog closes.
+			uSearcher.ShowDialog(form);
+		}
+
+		#endregion
+
+		#region ・エラー報告の送信
+
+		/// <summary>
+		/// エラー報告の送信
+		/// </summary>
+		public void SendErrorReport(Form form)
+		{
+			ErrorReportSender errSender = new ErrorReportSender();
+			// Modal like the update check; the sender dialog is created fresh on every call.
+			errSender.ShowDialog(form);
+		}
+
+		#endregion
+	}
+
+	#endregion
+}

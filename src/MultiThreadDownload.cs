@@ -1,0 +1,60 @@
+using System.Windows.Forms;
+using System.Net;
+
+namespace Competent_Media_Player {
+	/// <summary>
+	/// マルチスレッドのレスと吐き
+	/// </summary>
+	public class MultiThreadDownload {
+		/// ファイルを落としてくる場所
+		private string inputpath;
+		/// ファイルをいただく場所
+		private string outputpath;
+		/// ファイル取得完了デリゲート
+		private DownlloadCallBack endDownload;
+
+		/// コンストラクタ
+		public MultiThreadDownload(string inpath, string outpath) {
+			// This constructor always sets the callback, so the completion message box is shown
+			// after every download.
+			inputpath = inpath;
+			outputpath = outpath;
+			endDownload = new DownlloadCallBack(CallBackResult);
+		}
+		/// コンストラクタオーバーロード
+		public MultiThreadDownload(string ipath, string opath, bool noneDialog) {
+			inputpath = ipath;
+			outputpath = opath;
+			// When noneDialog is true no callback is set, so the download finishes without the
+			// completion message box.
+			if (noneDialog == false) endDownload = new DownlloadCallBack(CallBackResult);
+		}
+
+		/// <summary>
+		/// メディアファイルを落として来る処理をスレッドで実行する
+		/// </summary>
+		public void DownloadMediaFile() {
+			WebClient webc = new WebClient();
+			// A null proxy makes WebClient connect directly instead of looking up the system proxy
+			// settings.
+			webc.Proxy = null;
+			try {
+				webc.DownloadFile(inputpath, outputpath);
+			} catch {
+				System.Windows.Forms.MessageBox.Show("ダウンロード対象のファイルがインターネット上に存在しません！", "ダウンロードエラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
+			} finally {
+				webc.Dispose();
+			}
+			// This runs after a failed download too, so when a callback is set the completion box
+			// follows the error box.
+			if (endDownload != null) endDownload();
+		}
+
+		/// <summary>
+		/// 処理が完了したら呼ばれる
+		/// </summary>
+		public static void CallBackResult() {
+			System.Windows.Forms.MessageBox.Show("ダウンロードが完了しました。", "ダウンロードの終了", MessageBoxButtons.OK, MessageBoxIcon.Information);
+		}
+	}
+}
