@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using System.IO;
 using System.Text.RegularExpressions;
 using System.Configuration;
-using DShowNET;
 
 namespace Competent_Media_Player
 {

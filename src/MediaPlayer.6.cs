@@ -1004,7 +1004,7 @@ namespace Competent_Media_Player
                               | System.Windows.Forms.AnchorStyles.Right)));
       this.panel4.Controls.Add(this.listBox1);
       this.panel4.Controls.Add(this.toolStrip1);
-      this.panel4.Location = new System.Drawing.Point(452, this.menuStripHeight);
+      this.panel4.Location = new System.Drawing.Point(452, menuStripHeight);
       this.panel4.Margin = new System.Windows.Forms.Padding(0);
       this.panel4.Name = "panel4";
       this.panel4.Size = new System.Drawing.Size(214, 425);
@@ -1129,7 +1129,7 @@ namespace Competent_Media_Player
       this.toolStrip1.Name = "toolStrip1";
       this.toolStrip1.Padding = new System.Windows.Forms.Padding(0, 0, 10, 0);
       this.toolStrip1.RenderMode = System.Windows.Forms.ToolStripRenderMode.System;
-      this.toolStrip1.Size = new System.Drawing.Size(214, this.menuStripHeight);
+      this.toolStrip1.Size = new System.Drawing.Size(214, menuStripHeight);
       this.toolStrip1.TabIndex = 1;
       this.toolStrip1.Text = "toolStrip1";
       //
@@ -1341,7 +1341,7 @@ namespace Competent_Media_Player
       this.trackBar2.Location = new System.Drawing.Point(354, 25);
       this.trackBar2.Maximum = 1000;
       this.trackBar2.Name = "trackBar2";
-      this.trackBar2.Size = new System.Drawing.Size(95, this.menuStripHeight);
+      this.trackBar2.Size = new System.Drawing.Size(95, menuStripHeight);
       this.trackBar2.SmallChange = 0;
       this.trackBar2.TabIndex = 7;
       this.trackBar2.TickFrequency = 0;
@@ -2050,7 +2050,7 @@ namespace Competent_Media_Player
       this.basePanel.Controls.Add(this.panel3);
       this.basePanel.Controls.Add(this.panel1);
       this.basePanel.Controls.Add(this.panel2);
-      this.basePanel.Location = new System.Drawing.Point(0, this.menuStripHeight);
+      this.basePanel.Location = new System.Drawing.Point(0, menuStripHeight);
       this.basePanel.Margin = new System.Windows.Forms.Padding(0);
       this.basePanel.Name = "basePanel";
       this.basePanel.Size = new System.Drawing.Size(452, 425);

@@ -7,9 +7,7 @@ using System.Threading;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using Microsoft.Win32;
-using ATL;
 using AxWMPLib;
-using DShowNET;
 using WMPLib;
 
 namespace Competent_Media_Player

@@ -145,8 +145,8 @@ namespace Competent_Media_Player
         /// </remarks>
         private int Load(string filepath, string filename)
         {
-            // The COM type is resolved from the filter graph CLSID. A null result is reported as a
-            // version problem.
+            // The filter graph is created directly (no COM activation under Mono). A null type is
+            // reported as a version problem.
             Type comType = null;
             object comObj = null;
 
@@ -159,14 +159,14 @@ namespace Competent_Media_Player
             // Returns one of the M_ codes. MultimediaType is UNKNOWN on every failure path.
             try
             {
-                comType = Type.GetTypeFromCLSID(Clsid.FilterGraph);
+                comType = typeof(FilterGraph);
                 if (comType == null)
                 {
                     pid.MultimediaType = MULTIMEDIATYPE.UNKNOWN;
                     return M_NOT_REQUEST_VERSION;
                 }
 
-                comObj = Activator.CreateInstance(comType);
+                comObj = new FilterGraph();
                 // comObj is cleared once ownership moves to graphBuilder, so the finally block
                 // does not release the live graph.
                 this.graphBuilder = (IGraphBuilder)comObj; comObj = null;
@@ -281,7 +281,7 @@ namespace Competent_Media_Player
                 string ListName = GetItemInfo(LISTTYPE.NAME, lBox.SelectedIndex);
 
                 // ファイルの存在を確認できたとき
-                if (ExistFile(ListPath) == EXISTTYPE.EXIST)
+                if (ExistFile(ListPath) == EXISTTYPE.LOCAL)
                 {
                     // プレイリストのファイルを開いて、各プロパティを一時的に取得する
                     int HR = Load(ListPath, ListName);

@@ -43,7 +43,8 @@ namespace Competent_Media_Player
 		AUDIOCD,
 		MEDIADVD,
 		SHOUTCAST,
-		NETRADIO
+		NETRADIO,
+		NOINITIALIZE
 	}
 
 	// 再生状態

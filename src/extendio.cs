@@ -65,7 +65,7 @@ namespace Competent_Media_Player {
 			return intCon;
 		}
 		public static bool IsInternetConnected2() {
-			string url = "http://www.yahoo.com";
+			string url = System.Configuration.ConfigurationManager.AppSettings["ConnectionCheckUrl"];
 			HttpWebRequest webRequest = null;
 			HttpWebResponse webResponse = null;
 			try {
