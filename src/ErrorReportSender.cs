@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Specialized;
-using System.Configuration;
 using System.Net;
 using System.Reflection;
 using System.Windows.Forms;
@@ -27,7 +26,7 @@ namespace Competent_Media_Player
                 using (WebClient webc = new WebClient())
                 {
                     webc.Proxy = null;
-                    webc.UploadValues(ConfigurationManager.AppSettings["ErrorReportUrl"], report);
+                    webc.UploadValues(HelpFunction.GetServerAddress("ErrorReportUrl"), report);
                 }
                 label2.Text = "エラーの報告を受け付けました。";
             }

@@ -2,6 +2,7 @@ using System.IO;
 using System.Windows.Forms;
 using System.Diagnostics;
 using System.Reflection;
+using System.Configuration;
 
 
 namespace Competent_Media_Player
@@ -85,6 +86,21 @@ namespace Competent_Media_Player
 			UpdateSearcher uSearcher = new UpdateSearcher();
 			// Modal over the given form, so the caller is blocked until the update dialog closes.
 			uSearcher.ShowDialog(form);
+		}
+
+		#endregion
+
+		#region ・サーバーのアドレス
+
+		/// <summary>
+		/// 実行ファイルの設定ファイル(appSettings)からサーバーのアドレスを読む
+		/// </summary>
+		/// <param name="key">設定の名前</param>
+		/// <returns>アドレス</returns>
+		public static string GetServerAddress(string key)
+		{
+			Configuration config = ConfigurationManager.OpenExeConfiguration(Assembly.GetExecutingAssembly().Location);
+			return config.AppSettings.Settings[key].Value;
 		}
 
 		#endregion

@@ -1,5 +1,4 @@
 using System;
-using System.Configuration;
 using System.Net;
 using System.Reflection;
 using System.Windows.Forms;
@@ -28,7 +27,7 @@ namespace Competent_Media_Player
                 using (WebClient webc = new WebClient())
                 {
                     webc.Proxy = null;
-                    Version newest = new Version(webc.DownloadString(ConfigurationManager.AppSettings["UpdateCheckUrl"]).Trim());
+                    Version newest = new Version(webc.DownloadString(HelpFunction.GetServerAddress("UpdateCheckUrl")).Trim());
                     label3.Text = "最新のバージョン: " + newest;
                     if (newest > current)
                         label1.Text = "新しいバージョンが公開されています。";

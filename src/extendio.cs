@@ -65,7 +65,7 @@ namespace Competent_Media_Player {
 			return intCon;
 		}
 		public static bool IsInternetConnected2() {
-			string url = System.Configuration.ConfigurationManager.AppSettings["ConnectionCheckUrl"];
+			string url = HelpFunction.GetServerAddress("ConnectionCheckUrl");
 			HttpWebRequest webRequest = null;
 			HttpWebResponse webResponse = null;
 			try {
