@@ -272,7 +272,8 @@ namespace Competent_Media_Player
                     }
                 }
 
-                ItemNumb++;
+                // 削除があった場合は後ろの項目が詰まって来るので、同じ位置をもう一度調べる
+                if (ListNumb1 == 0) ItemNumb++;
 
                 // リスト項目の総数
                 AllCount = Count();
@@ -345,7 +346,7 @@ namespace Competent_Media_Player
                     this.MediaRelease();
 
                     // リストボックスのインデックスは削除前の選択位置にする（範囲外の場合は先頭）
-                    lBox.SelectedIndex = (LisNumb < Count() - 1) ? LisNumb : 0;
+                    lBox.SelectedIndex = (LisNumb < Count()) ? LisNumb : 0;
                 }
             }
             else
@@ -404,7 +405,7 @@ namespace Competent_Media_Player
 
                     // 再生中のパスを保存（再生中でなければデフォルト名）
                     // ※プレイリスト上で削除予定のパスと重複する場合がある
-                    string Point1 = (pfd.ListNumb > 0) ? GetItemInfo(LISTTYPE.PATH, pfd.ListNumb) : ":/<null>";
+                    string Point1 = (pfd.ListNumb > -1) ? GetItemInfo(LISTTYPE.PATH, pfd.ListNumb) : ":/<null>";
 
                     // 選択したプレイリスト番号の削除
                     for (int i = 0; i < SelectIndex.Count; i++)
@@ -414,7 +415,7 @@ namespace Competent_Media_Player
                         RemoveAt(lBox, SelectIndex[i] - Count2);
 
                         // 再生中のリスト番号より前のアイテムを削除した場合はオフセットを１つずつ増やす
-                        if (pfd.ListNumb > SelectIndex[i] - Count2) { Count4++; }
+                        if (pfd.ListNumb > SelectIndex[i]) { Count4++; }
 
                         // Count2のインクリメント
                         Count2++;
@@ -790,14 +791,13 @@ namespace Competent_Media_Player
                     // 一時的に削除した項目より指定したインデックスの下の場合
                     else
                     {
-                        // Rows strictly between the two positions shift by one, toward the vacated
-                        // slot. Example: moving 5 to 2 pushes a playing row 3 to 4. The strict
-                        // comparisons leave a playing row equal to OutputIndex unchanged.
-                        if (pfd.ListNumb < dialog.InputIndex & pfd.ListNumb > dialog.OutputIndex)
+                        // Rows from OutputIndex up to the vacated slot shift by one, toward it.
+                        // Example: moving 5 to 2 pushes a playing row 2 or 3 down by one.
+                        if (pfd.ListNumb < dialog.InputIndex & pfd.ListNumb >= dialog.OutputIndex)
                         {
                             pfd.ListNumb += 1;
                         }
-                        else if (pfd.ListNumb > dialog.InputIndex & pfd.ListNumb < dialog.OutputIndex)
+                        else if (pfd.ListNumb > dialog.InputIndex & pfd.ListNumb <= dialog.OutputIndex)
                         {
                             pfd.ListNumb += -1;
                         }

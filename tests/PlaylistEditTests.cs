@@ -1,0 +1,179 @@
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Competent_Media_Player;
+using Xunit;
+
+/// <summary>
+/// 編集メニューの各操作 (PlaylistEdit を ListBox と共有プレイリストで動かす)
+/// </summary>
+public class PlaylistEditTests
+{
+    private readonly PlaylistEdit edit = new PlaylistEdit();
+    private readonly PlaylistIO io = new PlaylistIO();
+    private readonly PropertyMediaFile pfd = new PropertyMediaFile();
+    private readonly Form form = new Form();
+    private readonly ListBox list = new ListBox();
+    private readonly string dir = TestMedia.TempDir();
+    private int closed;
+
+    public PlaylistEditTests()
+    {
+        new PropertyPlaylist();
+        form.Controls.Add(list);
+        edit.MediaClose += () => closed++;
+        edit.MediaRelease += () => closed++;
+    }
+
+    /// <summary>名前 (A, B ...) のファイルを順に追加する。同じ名前は同じファイル</summary>
+    private void Fill(params string[] names)
+    {
+        io.AddDragDrog(list, names.Select(n => File.Exists(Path.Combine(dir, n + ".wav")) ? Path.Combine(dir, n + ".wav") : TestMedia.Wav(dir, n + ".wav", 0.1)).ToArray());
+    }
+
+    private string Names()
+    {
+        return string.Join(",", list.Items.Cast<string>());
+    }
+
+    private void Playing(int row)
+    {
+        pfd.ListNumb = row;
+        pfd.FilePath = edit.GetItemInfo(LISTTYPE.PATH, row);
+        pfd.FileName = edit.GetItemInfo(LISTTYPE.NAME, row);
+        pfd.PlayState = PLAYSTATE.PLAYING;
+    }
+
+    [Fact]
+    public void DeleteSelectedClearAndDeleteOthers()
+    {
+        Fill("A", "B", "C", "D");
+        list.SelectedIndex = 1;
+        edit.RemoveSelectedItem(list);
+        Assert.Equal("A,C,D", Names());
+        Assert.Equal(3, edit.Count());
+
+        list.SelectedIndex = 1;
+        edit.ClearExceptSelectedItem(list);
+        Assert.Equal("C", Names());
+
+        edit.ClearListBox(list);
+        Assert.True(edit.IsEmpty());
+        Assert.Empty(list.Items);
+    }
+
+    [Fact]
+    public void RemoveDuplicatesKeepsTheLastOfEach()
+    {
+        Fill("A", "B", "A", "C", "B", "C");
+        list.SelectedIndex = 0;
+        edit.ClearRepeatedItem(list);
+        Assert.Equal("A,B,C", Names());
+        Assert.Equal(3, edit.Count());
+    }
+
+    [Fact]
+    public void RemoveMissingKeepsAValidLastSelection()
+    {
+        Fill("A", "X", "B", "C");
+        Playing(1);
+        File.Delete(Path.Combine(dir, "X.wav"));
+        list.SelectedIndex = 2;
+        edit.RemovedUnExistItem(list);
+        Assert.Equal("A,B,C", Names());
+        Assert.Equal(1, closed);
+        Assert.Equal(2, list.SelectedIndex);
+    }
+
+    [Theory]
+    [InlineData(2, new[] { 0, 1, 3 }, "C,E", 0)]
+    [InlineData(0, new[] { 2 }, "A,B,D,E", 0)]
+    public void TickDeleteKeepsPlayingRow(int playing, int[] ticked, string left, int playingAfter)
+    {
+        Fill("A", "B", "C", "D", "E");
+        Playing(playing);
+        list.SelectedIndex = playing;
+        TestMedia.Answer("DeleteSelectDialog", dialog =>
+        {
+            var box = (CheckedListBox)dialog.Controls["checkedListBox1"];
+            foreach (int i in ticked) box.SetItemChecked(i, true);
+            ((Button)dialog.Controls["button1"]).PerformClick();
+        });
+        edit.SelectRemoveItems(form, list);
+        Assert.Equal(left, Names());
+        Assert.Equal(0, closed);
+        Assert.Equal(playingAfter, pfd.ListNumb);
+    }
+
+    [Fact]
+    public void EditItemChangesPathAndName()
+    {
+        Fill("A", "B");
+        list.SelectedIndex = 1;
+        string other = TestMedia.Wav(dir, "other.wav", 0.1);
+        TestMedia.Answer("ItemEditDialog", dialog =>
+        {
+            Assert.Equal(Path.Combine(dir, "B.wav"), dialog.Controls["textBox1"].Text);
+            dialog.Controls["textBox1"].Text = other;
+            dialog.Controls["textBox2"].Text = "別の曲";
+            ((Button)dialog.Controls["button1"]).PerformClick();
+        });
+        edit.EditSelectedItemData(form, list, new Label());
+        Assert.Equal("A,別の曲", Names());
+        Assert.Equal(other, edit.GetItemInfo(LISTTYPE.PATH, 1));
+    }
+
+    [Fact]
+    public void MoveUpDownAndToPosition()
+    {
+        Fill("A", "B", "C", "D", "E", "F");
+        list.SelectedIndex = 1;
+        edit.MoveSelectedItem(list, MOVETYPE.UP);
+        Assert.Equal("B,A,C,D,E,F", Names());
+        edit.MoveSelectedItem(list, MOVETYPE.DOWN);
+        Assert.Equal("A,B,C,D,E,F", Names());
+        Assert.Equal(Path.Combine(dir, "B.wav"), edit.GetItemInfo(LISTTYPE.PATH, 1));
+
+        Playing(2);
+        list.SelectedIndex = 5;
+        TestMedia.Answer("MoveSelectDialog", dialog =>
+        {
+            ((NumericUpDown)dialog.Controls["numericUpDown1"]).Value = 3;
+            ((Button)dialog.Controls["button1"]).PerformClick();
+        });
+        edit.SelectMoveItem(form, list);
+        Assert.Equal("A,B,F,C,D,E", Names());
+        Assert.Equal(3, pfd.ListNumb);
+        Assert.Equal("C", edit.GetItemInfo(LISTTYPE.NAME, pfd.ListNumb));
+    }
+
+    [Fact]
+    public void SortByNameAndReverse()
+    {
+        Fill("C", "A", "B");
+        list.SelectedIndex = 0;
+        edit.Sort(list, SORTTYPE.ORDER);
+        Assert.Equal("A,B,C", Names());
+        Assert.Equal(Path.Combine(dir, "A.wav"), edit.GetItemInfo(LISTTYPE.PATH, 0));
+        edit.Sort(list, SORTTYPE.REVERSE);
+        Assert.Equal("C,B,A", Names());
+    }
+
+    [Fact]
+    public void SearchThenDeleteTheFoundItem()
+    {
+        Fill("Alpha", "Beta", "Gamma");
+        list.SelectedIndex = 0;
+        TestMedia.Answer("SearchItemDialog", dialog =>
+        {
+            dialog.Controls["textBox1"].Text = "gam";
+            ((ListBox)dialog.Controls["listBox1"]).SelectedIndex = 0;
+            ((ComboBox)dialog.Controls["comboBox1"]).SelectedIndex = (int)SEARCHOPT.DELETE + 1;
+            TestMedia.AnswerMessageBox(DialogResult.Yes);
+            ((Button)dialog.Controls["button1"]).PerformClick();
+        });
+        edit.SearchPlaylist(form, list, new Label());
+        Assert.Equal("Alpha,Beta", Names());
+    }
+}
