@@ -967,9 +967,9 @@ namespace Competent_Media_Player
                     v1003ToolStripMenuItem.Checked = d1003ToolStripMenuItem.Checked;
                     t0903ToolStripMenuItem.Checked = d1003ToolStripMenuItem.Checked;
 
-                    // A saved DefaultVolume outside trackBar2's Minimum..Maximum range makes this
-                    // assignment throw.
-                    trackBar2.Value = settingSection.DefaultVolume;
+                    // The slider goes back to the last volume saved at closing. A saved value
+                    // outside trackBar2's Minimum..Maximum range makes this assignment throw.
+                    trackBar2.Value = settingSection.VolumeValue;
                     // The button caption mirrors the mute menu check: "V" while muted, "U"
                     // otherwise.
                     button8.Text = d1003ToolStripMenuItem.Checked ? "V" : "U";

@@ -110,6 +110,7 @@ namespace Competent_Media_Player
             setting.VolumeOption2 = optSettingDialog.VolumeOption2;
             setting.VolumeBalance = optSettingDialog.VolumeBalance;
             setting.DefaultVolume = optSettingDialog.DefalutVolume;
+            setting.VolumeValue = trackBar2.Value;
 
             setting.MuteMode = d1003ToolStripMenuItem.Checked;
 

@@ -259,15 +259,15 @@ namespace Competent_Media_Player {
                 // Media-dependent settings are only applied when a file is open. The pps settings
                 // below are stored regardless.
                 if (pfd.PlayState != PLAYSTATE.CLOSED & pfd.FilePath != "") {
-                    // With VolumeOption2 set, the volume is halved and IsHeadphoned records that
-                    // it was halved. The volume is only doubled back when that flag is set, so it
-                    // is not doubled twice. Example: 60 becomes 30, then 30 becomes 60. Integer
-                    // division loses the odd unit, so 61 comes back as 60.
-                    if (optSettingDialog.VolumeOption2) {
+                    // With VolumeOption2 set, the volume is halved once and IsHeadphoned records
+                    // that it was halved, so a later OK does not halve it again. The volume is only
+                    // doubled back when that flag is set. Example: 60 becomes 30, then 30 becomes
+                    // 60. Integer division loses the odd unit, so 61 comes back as 60.
+                    if (optSettingDialog.VolumeOption2 && !IsHeadphoned) {
                         IsHeadphoned = true;
                         trackBar2.Value /= 2;
                         pfd.PlayVolume = trackBar2.Value;
-                    } else if (IsHeadphoned) {
+                    } else if (!optSettingDialog.VolumeOption2 && IsHeadphoned) {
                         IsHeadphoned = false;
                         trackBar2.Value *= 2;
                         pfd.PlayVolume = trackBar2.Value;

@@ -346,8 +346,8 @@ namespace Competent_Media_Player
 				{
 					// 各ファイルのタイトルを格納
 					isFileType = Path.GetFileNameWithoutExtension(stFileName);
-					// ファイルの拡張子(Remove(0, 1)でドットを削除)
-					fileExtension = Path.GetExtension(stFileName).Remove(0, 1).ToLower();
+					// ファイルの拡張子(TrimStart('.')でドットを削除、拡張子が無ければ空)
+					fileExtension = Path.GetExtension(stFileName).TrimStart('.').ToLower();
 					
 					// codecDの条件式に合致すれば追加処理開始
 					if( rx.Match(fileExtension).Success )
@@ -362,7 +362,7 @@ namespace Competent_Media_Player
 					}
 				}
 				// 最初の項目を選択（既にリストがあった場合は即時再生は行わない）
-				lBox.SelectedIndex = lBox.SelectedIndex == -1 ? 0 : lBox.SelectedIndex;
+				lBox.SelectedIndex = (lBox.SelectedIndex == -1 && lBox.Items.Count > 0) ? 0 : lBox.SelectedIndex;
 			}
 		}
 		
