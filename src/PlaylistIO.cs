@@ -990,35 +990,36 @@ namespace Competent_Media_Player
 							}
 						}
 
-						// Listが正しく配置されていない場合はやり直し
-						if( fName.Count != fPath.Count )
-						{
-							// まず配列をクリア
-							fName.Clear();
-							// 検索対象配列(要素)までループ
-							for ( int i = 0; i < fPath.Count; ++i )
-							{
-								shoutcastSource = fPath[i];
-								
-								
-								// ネットラジオ(インターネット上であって、且つ拡張子が無い場合)だった場合
-								if( !Path.HasExtension(shoutcastSource) && fileExist == EXISTTYPE.INTERNET )
-								{
-									// ストリームのタイトルだけ抜き出して表示する
-									shoutcastTitle = shoutcastSource.Remove(0, 7).Replace("/", "");
-									fName.Add(shoutcastTitle);
-								}
-								// それ以外だった場合
-								else
-								{
-									// ファイルのタイトルを標準処理を介して取得する
-									shoutcastTitle = Path.GetFileName(shoutcastSource);
-									fName.Add(shoutcastTitle);
-								}
-							}
-						}
 					}
 	                pNum++;
+				}
+				
+				// 読み終えた後でListが正しく配置されていない場合はやり直し
+				if( fName.Count != fPath.Count )
+				{
+					// まず配列をクリア
+					fName.Clear();
+					// 検索対象配列(要素)までループ
+					for ( int i = 0; i < fPath.Count; ++i )
+					{
+						shoutcastSource = fPath[i];
+						
+						
+						// ネットラジオ(インターネット上であって、且つ拡張子が無い場合)だった場合
+						if( !Path.HasExtension(shoutcastSource) && fileExist == EXISTTYPE.INTERNET )
+						{
+							// ストリームのタイトルだけ抜き出して表示する
+							shoutcastTitle = shoutcastSource.Remove(0, 7).Replace("/", "");
+							fName.Add(shoutcastTitle);
+						}
+						// それ以外だった場合
+						else
+						{
+							// ファイルのタイトルを標準処理を介して取得する
+							shoutcastTitle = Path.GetFileName(shoutcastSource);
+							fName.Add(shoutcastTitle);
+						}
+					}
 				}
 			}
 			
@@ -1803,9 +1804,9 @@ namespace Competent_Media_Player
 							"\t\t" + "<file href=\"" + (GetItemPath) + "\"/>" + "\n" +
 							"\t\t" + "<play volume=\"" + (GetItemVolm) + "\"/>"+ "\n" + "\t</entry>";
 						break;
-					// The WVX case has no row layout, so a WVX file gets a header from no case and
-					// holds only the joined newlines.
+					// WVX has the same layout as ASX.
 					case PLAYLIST_ASX:
+					case PLAYLIST_WVX:
 						OutPutRows = "<Entry>" + "\n" + "\t" +
 							"<Title>" + (GetItemName) + "</Title>" + "\n" + "\t" +
 							"<Ref href = \"" + (GetItemPath) + "\"/>" + "\n" +
@@ -1849,6 +1850,7 @@ namespace Competent_Media_Player
 					OutPutStrings = TagHeader + OutPutStrings + "\n" + "</contents>" + "\n" + "</clx>";
 					break;
 				case PLAYLIST_ASX:
+				case PLAYLIST_WVX:
 					TagHeader = "<Asx Version = \"3.0\" >" + "\n" + "<Title>" + (pListBaseName) + "</Title>" +
 						"\n" + "<Param Name = \"AllowShuffle\" Value = \"yes\" />" + "\n";
 					OutPutStrings = TagHeader + OutPutStrings + "\n" + "</Asx>";

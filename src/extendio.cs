@@ -181,19 +181,19 @@ namespace Competent_Media_Player {
 								} else viewlst.Add(System.Convert.ToString(readLine.Remove(v, o)).TrimStart());
 							}
 						}
-						// This check runs after every line. When the title count differs from the
-						// file count, titles are rebuilt from the files.
-						if (viewlst.Count != filelst.Count) {
-							viewlst.Clear();
-							for (int r = 0; r < filelst.Count; r++) {
-								fileval = filelst[r];
-								if (System.IO.Path.HasExtension(fileval) == false & ext_status == EXISTTYPE.INTERNET) {
-									viewval = fileval.Remove(0, 7).Replace("/", "");
-									viewlst.Add(viewval);
-								} else viewlst.Add(System.IO.Path.GetFileName(fileval));
-							}
-						}
 						i++;
+					}
+					// This check runs once all lines are read. When the title count differs from
+					// the file count, titles are rebuilt from the files.
+					if (viewlst.Count != filelst.Count) {
+						viewlst.Clear();
+						for (int r = 0; r < filelst.Count; r++) {
+							fileval = filelst[r];
+							if (System.IO.Path.HasExtension(fileval) == false & ext_status == EXISTTYPE.INTERNET) {
+								viewval = fileval.Remove(0, 7).Replace("/", "");
+								viewlst.Add(viewval);
+							} else viewlst.Add(System.IO.Path.GetFileName(fileval));
+						}
 					}
 				}
 			}
