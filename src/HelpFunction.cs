@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 using System.Windows.Forms;
 using System.Diagnostics;
@@ -24,13 +25,20 @@ namespace Competent_Media_Player
 			// Resolves against the entry assembly's folder, not the working directory, so the file
 			// is found wherever the player was started from.
 			Assembly nowAssembly = Assembly.GetEntryAssembly();
-			string helpPath = Path.GetDirectoryName(nowAssembly.Location) + @"\" + "Competent Media Player Help.chm";
+			string helpPath = Path.GetDirectoryName(nowAssembly.Location) + Path.DirectorySeparatorChar + "Competent Media Player Help.chm";
 
 			if (File.Exists(helpPath) == true)
 			{
 				ProcessStartInfo procInfo = new ProcessStartInfo();
 
 				procInfo.FileName = helpPath;
+				// Mono は文書を開くプログラムを自分では起動しないので、デスクトップの xdg-open に渡す
+				if (Environment.OSVersion.Platform == PlatformID.Unix)
+				{
+					procInfo.FileName = "xdg-open";
+					procInfo.Arguments = "\"" + helpPath + "\"";
+					procInfo.UseShellExecute = false;
+				}
 
 				// The .chm is opened by its file association; nothing here waits on or keeps the
 				// started process.
@@ -57,13 +65,20 @@ namespace Competent_Media_Player
 			Assembly nowAssembly = Assembly.GetEntryAssembly();
 			// The release notes sit beside the executable as a text file and open in whatever
 			// program handles .txt files.
-			string notepadPath = Path.GetDirectoryName(nowAssembly.Location) + @"\" + "リリースノート.txt";
+			string notepadPath = Path.GetDirectoryName(nowAssembly.Location) + Path.DirectorySeparatorChar + "リリースノート.txt";
 
 			if (File.Exists(notepadPath) == true)
 			{
 				ProcessStartInfo procInfo = new ProcessStartInfo();
 
 				procInfo.FileName = notepadPath;
+				// Mono は文書を開くプログラムを自分では起動しないので、デスクトップの xdg-open に渡す
+				if (Environment.OSVersion.Platform == PlatformID.Unix)
+				{
+					procInfo.FileName = "xdg-open";
+					procInfo.Arguments = "\"" + notepadPath + "\"";
+					procInfo.UseShellExecute = false;
+				}
 
 				Process.Start(procInfo);
 			}
