@@ -34,6 +34,13 @@ static class PlayerForm
         TestMedia.Field<ToolStripMenuItem>(form, item + "ToolStripMenuItem").PerformClick();
     }
 
+    /// <summary>ファイルをプレイリストにドロップする</summary>
+    public static void Drop(MediaPlayer form, params string[] files)
+    {
+        var e = new DragEventArgs(new DataObject(DataFormats.FileDrop, files), 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy);
+        typeof(MediaPlayer).GetMethod("listBox1_DragDrop", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, e });
+    }
+
     /// <summary>UI のタイマーを動かしながら待つ</summary>
     public static void Wait(int milliseconds)
     {

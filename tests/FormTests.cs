@@ -1,0 +1,192 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Competent_Media_Player;
+using DShowControlNET;
+using Xunit;
+
+/// <summary>
+/// 本体のフォームをメニューとキーで動かす
+/// </summary>
+public class FormTests : IDisposable
+{
+    private readonly string dir = TestMedia.TempDir();
+    private readonly MediaPlayer form;
+    private readonly ListBox list;
+    private readonly PropertyMediaFile pfd;
+
+    public FormTests()
+    {
+        PlayerForm.Reset();
+        TestMedia.Answer("BootSelection", boot => ((Button)boot.Controls["button2"]).PerformClick());
+        form = PlayerForm.Start();
+        list = TestMedia.Field<ListBox>(form, "listBox1");
+        pfd = TestMedia.Field<PropertyMediaFile>(form, "pfd");
+    }
+
+    public void Dispose()
+    {
+        form.Close();
+    }
+
+    /// <summary>ファイルを追加し、先頭を再生する</summary>
+    private void PlayFiles(params string[] files)
+    {
+        PlayerForm.Drop(form, files);
+        list.SelectedIndex = 0;
+        PlayerForm.Click(form, "d01");
+    }
+
+    private int Position { get { return TestMedia.Field<MultimediaPlay>(form, "mmplay").GetDuration(DURATIONTYPE.POSITION); } }
+
+    [Fact]
+    public void PlayPauseStopNextAndPrevious()
+    {
+        PlayFiles(TestMedia.Wav(dir, "a.wav", 5), TestMedia.Wav(dir, "b.wav", 5));
+        Assert.Equal(PLAYSTATE.PLAYING, pfd.PlayState);
+        Assert.Equal("a", pfd.FileName);
+        PlayerForm.Wait(300);
+        Assert.InRange(TestMedia.Field<TrackBar>(form, "trackBar1").Value, 100, 2000);
+
+        PlayerForm.Click(form, "d09");
+        Assert.Equal("b", pfd.FileName);
+        Assert.Equal(PLAYSTATE.PLAYING, pfd.PlayState);
+        PlayerForm.Click(form, "d08");
+        Assert.Equal("a", pfd.FileName);
+        Assert.Equal(PLAYSTATE.PLAYING, pfd.PlayState);
+
+        PlayerForm.Click(form, "d01");
+        Assert.Equal(PLAYSTATE.PAUSED, pfd.PlayState);
+        PlayerForm.Click(form, "d02");
+        Assert.Equal(PLAYSTATE.STOPPED, pfd.PlayState);
+        Assert.Equal(0, Position);
+    }
+
+    [Theory]
+    [InlineData("d0401", 0, PLAYSTATE.STOPPED, "a")]
+    [InlineData("d0403", 0, PLAYSTATE.PLAYING, "a")]
+    [InlineData("d0402", 0, PLAYSTATE.PLAYING, "b")]
+    [InlineData("d0402", 1, PLAYSTATE.STOPPED, "b")]
+    [InlineData("d0404", 1, PLAYSTATE.PLAYING, "a")]
+    public void PlayModeDecidesWhatFollowsTheEnd(string mode, int start, PLAYSTATE state, string playing)
+    {
+        PlayerForm.Drop(form, new[] { TestMedia.Wav(dir, "a.wav", 0.5), TestMedia.Wav(dir, "b.wav", 0.5) });
+        PlayerForm.Click(form, mode);
+        list.SelectedIndex = start;
+        PlayerForm.Click(form, "d01");
+        PlayerForm.Wait(900);
+        Assert.Equal(state, pfd.PlayState);
+        Assert.Equal(playing, pfd.FileName);
+    }
+
+    [Fact]
+    public void RandomModePlaysOnAtTheEnd()
+    {
+        PlayerForm.Drop(form, new[] { TestMedia.Wav(dir, "a.wav", 0.5), TestMedia.Wav(dir, "b.wav", 5) });
+        PlayerForm.Click(form, "d0405");
+        list.SelectedIndex = 0;
+        PlayerForm.Click(form, "d01");
+        PlayerForm.Wait(900);
+        Assert.Equal(PLAYSTATE.PLAYING, pfd.PlayState);
+    }
+
+    [Fact]
+    public void JumpForwardAndBackFiveSeconds()
+    {
+        PlayFiles(TestMedia.Wav(dir, "long.wav", 20));
+        PlayerForm.Click(form, "d0503");
+        Assert.InRange(Position, 5000, 5500);
+        PlayerForm.Click(form, "d0502");
+        Assert.InRange(Position, 0, 500);
+    }
+
+    [Fact]
+    public void SpeedAndMuteAreAppliedOnTheTick()
+    {
+        PlayFiles(TestMedia.Wav(dir, "long.wav", 20));
+        var mmplay = TestMedia.Field<MultimediaPlay>(form, "mmplay");
+        var audio = TestMedia.Field<IBasicAudio>(mmplay, "basicAudio");
+        PlayerForm.Click(form, "d0301");
+        PlayerForm.Wait(200);
+        int from = Position;
+        PlayerForm.Wait(1000);
+        Assert.InRange(Position - from, 1250, 1650);
+
+        PlayerForm.Click(form, "d1003");
+        PlayerForm.Wait(200);
+        int volume = 0;
+        audio.get_Volume(ref volume);
+        Assert.Equal(-10000, volume);
+        PlayerForm.Click(form, "d1003");
+        PlayerForm.Wait(200);
+        audio.get_Volume(ref volume);
+        Assert.Equal((mmplay.GetVolume() - 1000) * 10, volume);
+    }
+
+    [Fact]
+    public void VolumeUpAndDown()
+    {
+        PlayFiles(TestMedia.Wav(dir, "a.wav", 5));
+        var mmplay = TestMedia.Field<MultimediaPlay>(form, "mmplay");
+        var bar = TestMedia.Field<TrackBar>(form, "trackBar2");
+        int start = bar.Value;
+        PlayerForm.Click(form, "d1001");
+        Assert.Equal(start + 100, bar.Value);
+        Assert.Equal(bar.Value, mmplay.GetVolume());
+        PlayerForm.Click(form, "d1002");
+        PlayerForm.Click(form, "d1002");
+        Assert.Equal(start - 100, mmplay.GetVolume());
+    }
+
+    [Fact]
+    public void ZoomAndFrameSizeOfVideo()
+    {
+        PlayFiles(TestMedia.Avi(dir, "clip.avi", 800, 400, 100));
+        Assert.Equal(MULTIMEDIATYPE.VIDEO, pfd.MultimediaType);
+        var mmplay = TestMedia.Field<MultimediaPlay>(form, "mmplay");
+        // 動画の外側の幅 214 と高さ 112 はプレイリストと操作部の分
+        PlayerForm.Click(form, "c0401");
+        Assert.Equal(new System.Drawing.Size(214 + 400, 112 + 200), form.ClientSize);
+        PlayerForm.Click(form, "c0403");
+        Assert.Equal(112 + 800, form.ClientSize.Height);
+        PlayerForm.Click(form, "c0402");
+        Assert.Equal(new System.Drawing.Size(214 + 800, 112 + 400), form.ClientSize);
+        int width = TestMedia.Field<Panel>(form, "panel2").Width;
+        Assert.Equal(width, mmplay.GetDestinationWidth());
+
+        PlayerForm.Click(form, "c0501");
+        Assert.Equal(width / 2, mmplay.GetDestinationWidth());
+        PlayerForm.Click(form, "c0503");
+        Assert.Equal(width * 2, mmplay.GetDestinationWidth());
+        PlayerForm.Click(form, "c0502");
+        Assert.Equal(width, mmplay.GetDestinationWidth());
+    }
+
+    [Fact]
+    public void FullScreenOnAndOff()
+    {
+        PlayFiles(TestMedia.Avi(dir, "clip.avi", 320, 240, 100));
+        var before = form.ClientSize;
+        PlayerForm.Click(form, "c07");
+        Assert.Equal(FormBorderStyle.None, form.FormBorderStyle);
+        Assert.False(TestMedia.Field<MenuStrip>(form, "menuStrip1").Visible);
+        PlayerForm.Click(form, "c07");
+        Assert.Equal(FormBorderStyle.Sizable, form.FormBorderStyle);
+        Assert.True(TestMedia.Field<MenuStrip>(form, "menuStrip1").Visible);
+        Assert.Equal(before, form.ClientSize);
+    }
+
+    [Fact]
+    public void HideToTrayAndRestore()
+    {
+        var tray = TestMedia.Field<NotifyIcon>(form, "notifyIcon1");
+        PlayerForm.Click(form, "c09");
+        Assert.False(form.Visible);
+        Assert.True(tray.Visible);
+        PlayerForm.Click(form, "c09");
+        Assert.True(form.Visible);
+        Assert.False(tray.Visible);
+    }
+}
