@@ -28,7 +28,7 @@ public class FormTests : IDisposable
 
     public void Dispose()
     {
-        form.Close();
+        if (!form.IsDisposed) form.Close();
     }
 
     /// <summary>ファイルを追加し、先頭を再生する</summary>
@@ -188,5 +188,103 @@ public class FormTests : IDisposable
         PlayerForm.Click(form, "c09");
         Assert.True(form.Visible);
         Assert.False(tray.Visible);
+    }
+
+    [Theory]
+    [InlineData("radioButton2", 1, PLAYSTATE.CLOSED, "")]
+    [InlineData("radioButton3", 2, PLAYSTATE.PLAYING, "b")]
+    public void PlayErrorAnswerIsCarriedOut(string answer, int left, PLAYSTATE state, string playing)
+    {
+        string missing = TestMedia.Wav(dir, "gone.wav", 1);
+        PlayerForm.Drop(form, missing, TestMedia.Wav(dir, "b.wav", 5));
+        File.Delete(missing);
+        list.SelectedIndex = 0;
+        TestMedia.Answer("PlayErrorDialog", dialog =>
+        {
+            ((RadioButton)dialog.Controls[answer]).Checked = true;
+            ((Button)dialog.Controls["button1"]).PerformClick();
+        });
+        PlayerForm.Click(form, "d01");
+        Assert.Equal(left, list.Items.Count);
+        Assert.Equal(state, pfd.PlayState);
+        Assert.Equal(playing, pfd.FileName);
+    }
+
+    [Fact]
+    public void StreamAddressPlaysThroughMediaPlayerControl()
+    {
+        TestMedia.Answer("UrlFileDialog", dialog =>
+        {
+            dialog.Controls["textBox1"].Text = "mms://127.0.0.1/live.wma";
+            ((Button)dialog.Controls["button1"]).PerformClick();
+        });
+        PlayerForm.Click(form, "a0103");
+        PlayerForm.Click(form, "d01");
+        PlayerForm.Wait(1300);
+        Assert.Equal(PLAYMEDIAMODE.NETRADIO, TestMedia.Field<PropertyPlayerSetting>(form, "pps").PlayMediaMode);
+        Assert.Equal(PLAYSTATE.PLAYING, pfd.PlayState);
+        Assert.StartsWith("00:00:01 / ", TestMedia.Field<Label>(form, "label2").Text);
+    }
+
+    [Fact]
+    public void KeysReachTheSameJobs()
+    {
+        PlayerForm.Drop(form, TestMedia.Wav(dir, "a.wav", 5));
+        var keyDown = typeof(MediaPlayer).GetMethod("Form1_KeyDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+        keyDown.Invoke(form, new object[] { null, new KeyEventArgs(Keys.Z) });
+        Assert.Equal(PLAYSTATE.PLAYING, pfd.PlayState);
+        keyDown.Invoke(form, new object[] { null, new KeyEventArgs(Keys.X) });
+        Assert.Equal(PLAYSTATE.STOPPED, pfd.PlayState);
+    }
+
+    [Fact]
+    public void ExitWritesSettingsRecentFilesAndPlaylist()
+    {
+        TestMedia.Field<OptionSettingDialog>(form, "optSettingDialog").BaseOption2 = true;
+        PlayFiles(TestMedia.Wav(dir, "a.wav", 5));
+        PlayerForm.Click(form, "a11");
+        Assert.True(form.IsDisposed);
+        foreach (string name in new[] { "app.config", "System.rpl", "System.dfp" })
+            Assert.True(File.Exists(Path.Combine(PlayerForm.ExeDir, name)), name);
+
+        var again = PlayerForm.Start();
+        Assert.Equal(new[] { "a" }, TestMedia.Field<ListBox>(again, "listBox1").Items.Cast<string>());
+        Assert.True(TestMedia.Field<ToolStripMenuItem>(again, "a0301ToolStripMenuItem").Text.EndsWith("a"));
+        again.Close();
+    }
+}
+
+/// <summary>
+/// コマンドラインのファイルを持たせた起動 (別のプロセスで本体を動かす)
+/// </summary>
+public class CommandLineTests
+{
+    [Fact]
+    public void FilesOnTheCommandLineAreAddedAndTheFirstPlays()
+    {
+        string dir = TestMedia.TempDir();
+        string exeDir = Path.GetDirectoryName(typeof(MediaPlayer).Assembly.Location);
+        File.WriteAllText(Path.Combine(exeDir, "app.config"), "<?xml version=\"1.0\" encoding=\"utf-8\"?>\n<configuration>\n  <configSections>\n    <section name=\"MySection\" type=\"Competent_Media_Player.SettingSection, CompetentMediaPlayer\" />\n  </configSections>\n  <MySection TitleBarPrefix=\"FILE\" />\n</configuration>\n");
+        var start = new ProcessStartInfo("mono", "\"" + Path.Combine(exeDir, "CompetentMediaPlayer.exe") + "\" \"" + TestMedia.Wav(dir, "firsttrack.wav", 5) + "\" \"" + TestMedia.Wav(dir, "secondtrack.wav", 5) + "\"") { UseShellExecute = false };
+        start.EnvironmentVariables["MONO_IOMAP"] = "all";
+        Process player = Process.Start(start);
+        try
+        {
+            string windows = "";
+            for (int i = 0; i < 100 && !windows.Contains("firsttrack - Competent Media Player"); i++)
+            {
+                System.Threading.Thread.Sleep(200);
+                var xwininfo = Process.Start(new ProcessStartInfo("xwininfo", "-root -tree") { UseShellExecute = false, RedirectStandardOutput = true });
+                windows = xwininfo.StandardOutput.ReadToEnd();
+                xwininfo.WaitForExit();
+            }
+            Assert.Contains("firsttrack - Competent Media Player", windows);
+        }
+        finally
+        {
+            player.Kill();
+            player.WaitForExit();
+            File.Delete(Path.Combine(exeDir, "app.config"));
+        }
     }
 }
