@@ -249,7 +249,7 @@ public class FormTests : IDisposable
 
         var again = PlayerForm.Start();
         Assert.Equal(new[] { "a" }, TestMedia.Field<ListBox>(again, "listBox1").Items.Cast<string>());
-        Assert.True(TestMedia.Field<ToolStripMenuItem>(again, "a0301ToolStripMenuItem").Text.EndsWith("a"));
+        Assert.EndsWith("a", TestMedia.Field<ToolStripMenuItem>(again, "a0301ToolStripMenuItem").Text);
         again.Close();
     }
 }
