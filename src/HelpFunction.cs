@@ -32,13 +32,7 @@ namespace Competent_Media_Player
 				ProcessStartInfo procInfo = new ProcessStartInfo();
 
 				procInfo.FileName = helpPath;
-				// Mono は文書を開くプログラムを自分では起動しないので、デスクトップの xdg-open に渡す
-				if (Environment.OSVersion.Platform == PlatformID.Unix)
-				{
-					procInfo.FileName = "xdg-open";
-					procInfo.Arguments = "\"" + helpPath + "\"";
-					procInfo.UseShellExecute = false;
-				}
+				UseDesktopOpener(procInfo);
 
 				// The .chm is opened by its file association; nothing here waits on or keeps the
 				// started process.
@@ -72,13 +66,7 @@ namespace Competent_Media_Player
 				ProcessStartInfo procInfo = new ProcessStartInfo();
 
 				procInfo.FileName = notepadPath;
-				// Mono は文書を開くプログラムを自分では起動しないので、デスクトップの xdg-open に渡す
-				if (Environment.OSVersion.Platform == PlatformID.Unix)
-				{
-					procInfo.FileName = "xdg-open";
-					procInfo.Arguments = "\"" + notepadPath + "\"";
-					procInfo.UseShellExecute = false;
-				}
+				UseDesktopOpener(procInfo);
 
 				Process.Start(procInfo);
 			}
@@ -101,6 +89,24 @@ namespace Competent_Media_Player
 			UpdateSearcher uSearcher = new UpdateSearcher();
 			// Modal over the given form, so the caller is blocked until the update dialog closes.
 			uSearcher.ShowDialog(form);
+		}
+
+		#endregion
+
+		#region ・文書を開くプログラム
+
+		/// <summary>
+		/// Mono は文書を開くプログラムを自分では起動しないので、Unix ではデスクトップの xdg-open に渡す
+		/// </summary>
+		/// <param name="procInfo">文書のパスを FileName に持つ起動情報</param>
+		private static void UseDesktopOpener(ProcessStartInfo procInfo)
+		{
+			if (Environment.OSVersion.Platform == PlatformID.Unix)
+			{
+				procInfo.Arguments = "\"" + procInfo.FileName + "\"";
+				procInfo.FileName = "xdg-open";
+				procInfo.UseShellExecute = false;
+			}
 		}
 
 		#endregion

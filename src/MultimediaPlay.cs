@@ -243,11 +243,7 @@ namespace Competent_Media_Player
 				ApplySpeed();
 			}
 
-			if(IsMciOpened)
-				Mci("play " + MCI_ALIAS);						// ファイル再生
-			else if(mediaCtrl != null)
-				mediaCtrl.Run();
-			pfd.PlayState = PLAYSTATE.PLAYING;				// プレイヤーを再生状態にする
+			Run();												// ファイル再生
 		}
 
 		/// <summary>
@@ -282,11 +278,7 @@ namespace Competent_Media_Player
 		{
 			pfd.SpeedState = SPEEDSTATE.FORWARD;				// ２倍速状態に設定
 			ApplySpeed();
-			if(IsMciOpened)
-				Mci("play " + MCI_ALIAS);
-			else if(mediaCtrl != null)
-				mediaCtrl.Run();
-			pfd.PlayState = PLAYSTATE.PLAYING;				// プレイヤーを再生状態にする
+			Run();												// ファイル再生
 		}
 
 		/// <summary>
@@ -568,6 +560,18 @@ namespace Competent_Media_Player
 				Mci("set " + MCI_ALIAS + " speed " + (int)(appliedRate * 1000));
 			else if(mediaSeek != null)
 				mediaSeek.SetRate(appliedRate);
+		}
+
+		/// <summary>
+		/// 再生を始めてプレイヤーを再生状態にする
+		/// </summary>
+		private void Run()
+		{
+			if(IsMciOpened)
+				Mci("play " + MCI_ALIAS);
+			else if(mediaCtrl != null)
+				mediaCtrl.Run();
+			pfd.PlayState = PLAYSTATE.PLAYING;
 		}
 
 		/// <summary>
