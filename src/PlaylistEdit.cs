@@ -111,8 +111,8 @@ namespace Competent_Media_Player
                         // remains, it becomes the playing entry.
                         if (ListPath == pfd.FilePath)
                         {
-                            // 削除した項目の上側にあるアイテムと再生中のアイテムが一致する場合
-                            if (Index2 > 0)
+                            // 再生中のアイテムと同じアイテムが残っている場合（先頭の０番目を含む）
+                            if (Index2 > -1)
                             {
                                 pfd.ListNumb = Index2;
                                 lBox.SelectedIndex = Index2;
@@ -148,8 +148,9 @@ namespace Competent_Media_Player
                         // 再生中のアイテムがある場合はリスト番号を更新する
                         else
                         {
-                            // 削除したリスト番号が再生中の番号より下の場合はリスト番号から１を引いて番号を調整する
-                            if (pfd.ListNumb > Index1) { pfd.ListNumb -= 1; }
+                            // 再生中以外の項目を削除し、その番号が再生中の番号より下の場合はリスト番号から１を引いて番号を調整する
+                            // （再生中の項目を削除した場合は上で残った同じアイテムの番号を設定済み）
+                            if (ListPath != pfd.FilePath && pfd.ListNumb > Index1) { pfd.ListNumb -= 1; }
                         }
                     }
                 }
@@ -199,14 +200,17 @@ namespace Competent_Media_Player
             // int.Parse throws if the stored VOLM text is not an integer.
             int Volm = int.Parse(GetItemInfo(LISTTYPE.VOLM, Index));
 
+            // 残す項目が再生中のアイテムでない場合はクリアーの前にメディア再生を終了する
+            if (pfd.PlayState != PLAYSTATE.CLOSED && Path != pfd.FilePath) { this.MediaClose(); }
+
             // リストボックスをクリアー
             Clear(lBox);
 
             // 削除する項目以外をリスト項目へ追加
             Add(lBox, Path, Name, Exte, Volm);
 
-            // After the rebuild, the single surviving entry is the only candidate, so the playing
-            // position becomes index 0.
+            // After the rebuild, the single surviving entry is the playing file when playback
+            // goes on, so the playing position becomes index 0.
             if (pfd.PlayState != PLAYSTATE.CLOSED)
             {
                 // リスト番号は上の３行でプレイリストが１つのみなので必ず「０」
@@ -345,8 +349,8 @@ namespace Competent_Media_Player
                     // 再生中のアイテムが無い場合はメディア再生を解放する
                     this.MediaRelease();
 
-                    // リストボックスのインデックスは削除前の選択位置にする（範囲外の場合は先頭）
-                    lBox.SelectedIndex = (LisNumb < Count()) ? LisNumb : 0;
+                    // リストボックスのインデックスは削除前の選択位置にする（範囲外の場合は先頭、空の場合は選択なし）
+                    if (Count() > 0) { lBox.SelectedIndex = (LisNumb < Count()) ? LisNumb : 0; }
                 }
             }
             else

@@ -176,4 +176,56 @@ public class PlaylistEditTests
         edit.SearchPlaylist(form, list, new Label());
         Assert.Equal("Alpha,Beta", Names());
     }
+
+    [Fact]
+    public void PlayingItemAfterDeletingItItsOthersOrTheMissing()
+    {
+        PlayerForm.Reset();
+        TestMedia.Answer("BootSelection", boot => ((Button)boot.Controls["button2"]).PerformClick());
+        MediaPlayer player = PlayerForm.Start();
+        var box = TestMedia.Field<ListBox>(player, "listBox1");
+        var state = TestMedia.Field<PropertyMediaFile>(player, "pfd");
+        string a = TestMedia.Wav(dir, "alpha.wav", 5), b = TestMedia.Wav(dir, "bravo.wav", 5), c = TestMedia.Wav(dir, "charlie.wav", 5);
+        try
+        {
+            // 再生中の項目を削除し、同じ項目が後ろ (または先頭) に残る: それが再生中になり、次は bravo
+            foreach (int playing in new[] { 0, 2 })
+            {
+                PlayerForm.Click(player, "b04");
+                PlayerForm.Drop(player, a, b, a);
+                box.SelectedIndex = playing;
+                PlayerForm.Click(player, "d01");
+                PlayerForm.Click(player, "b03");
+                Assert.Equal(playing == 0 ? 1 : 0, state.ListNumb);
+                PlayerForm.Click(player, "d09");
+                Assert.Equal("bravo", state.FileName);
+            }
+
+            // 再生中でない項目だけを残すと再生を終了し、再生中の項目を残すと 0 番で再生を続ける
+            PlayerForm.Click(player, "b04");
+            PlayerForm.Drop(player, a, b, c);
+            box.SelectedIndex = 0;
+            PlayerForm.Click(player, "d01");
+            box.SelectedIndex = 2;
+            PlayerForm.Click(player, "b05");
+            Assert.Equal(PLAYSTATE.CLOSED, state.PlayState);
+            PlayerForm.Click(player, "d01");
+            PlayerForm.Drop(player, a);
+            box.SelectedIndex = 0;
+            PlayerForm.Click(player, "b05");
+            Assert.Equal(PLAYSTATE.PLAYING, state.PlayState);
+            Assert.Equal(0, state.ListNumb);
+            Assert.Equal("charlie", state.FileName);
+
+            // 全ての項目が存在しない: 再生を解放し、空のリストは何も選ばない
+            File.Delete(c);
+            PlayerForm.Click(player, "b07");
+            Assert.Empty(box.Items);
+            Assert.Equal(PLAYSTATE.CLOSED, state.PlayState);
+        }
+        finally
+        {
+            player.Close();
+        }
+    }
 }
