@@ -1128,10 +1128,9 @@ namespace Competent_Media_Player
                 if (plIO.Count() > Offset)
                 {
                     // Selects the first file added from the command line. Items are appended after
-                    // the existing playlist, so with 10 items already listed and 3 added, Count is
-                    // 13 and the index is 13 - 3 = 10. This assumes each argument adds exactly one
-                    // item; if AddDragDrog adds more or fewer, the selection lands elsewhere.
-                    listBox1.SelectedIndex = listBox1.Items.Count - UpQty;
+                    // the existing playlist, so with 10 items already listed the first added item
+                    // stands at index 10 (Offset), whatever arguments AddDragDrog refused.
+                    listBox1.SelectedIndex = Offset;
 
                     Initialize();
 

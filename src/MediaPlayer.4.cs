@@ -73,9 +73,11 @@ namespace Competent_Media_Player
                     setting.ResumeNumber = -1;
                 }
 
-                if ((listBox1.Items.Count > 0) & optSettingDialog.BaseOption2)
+                if (optSettingDialog.BaseOption2)
                 {
-                    plIO.SaveSystemPlaylist();
+                    if (listBox1.Items.Count > 0) { plIO.SaveSystemPlaylist(); }
+                    // 空のプレイリストは次回も空で始まるように System.dfp を削除する
+                    else { File.Delete(Path.GetDirectoryName(Application.ExecutablePath) + "\\System.dfp"); }
                 }
 
                 if (optSettingDialog.BaseOption4)

@@ -16,7 +16,7 @@ namespace Competent_Media_Player {
 		/// コンストラクタ
 		public MultiThreadDownload(string inpath, string outpath) {
 			// This constructor always sets the callback, so the completion message box is shown
-			// after every download.
+			// after every download that succeeded.
 			inputpath = inpath;
 			outputpath = outpath;
 			endDownload = new DownlloadCallBack(CallBackResult);
@@ -40,14 +40,13 @@ namespace Competent_Media_Player {
 			webc.Proxy = null;
 			try {
 				webc.DownloadFile(inputpath, outputpath);
+				// 取得が成功した場合のみ完了を知らせる
+				if (endDownload != null) endDownload();
 			} catch {
 				System.Windows.Forms.MessageBox.Show("ダウンロード対象のファイルがインターネット上に存在しません！", "ダウンロードエラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
 			} finally {
 				webc.Dispose();
 			}
-			// This runs after a failed download too, so when a callback is set the completion box
-			// follows the error box.
-			if (endDownload != null) endDownload();
 		}
 
 		/// <summary>

@@ -816,12 +816,6 @@ namespace Competent_Media_Player
 				}
 			}
 			
-			// 再生中のメディアを解放する
-			MediaRelease();
-			
-			// ファイルの選択状態とリストを解除して再生画面を真っ黒に
-			Clear(lBox);
-			
 			// リストから各アイテムパスのファイル名と拡張子を検出、位置を検出
 			for(int i = 0; i < fPath.Count; ++i)
 			{
@@ -848,7 +842,7 @@ namespace Competent_Media_Player
 							fName.Add(fPath[i].Remove(0, 7).TrimEnd('/'));
 							break;
 						// An extensionless entry that is not a web or stream location makes the
-						// whole load fail. The list was already cleared by that point.
+						// whole load fail. The current list is still untouched at that point.
 						default:
 							// 失敗
 							return false;
@@ -862,6 +856,12 @@ namespace Competent_Media_Player
 				// 各項目のサムネイル位置をパスから取得して配列に入れる(-1は指定なし)
 				fThumb.Add("-1");
 			}
+			
+			// 再生中のメディアを解放する
+			MediaRelease();
+			
+			// ファイルの選択状態とリストを解除して再生画面を真っ黒に
+			Clear(lBox);
 			
 			// プレイリストへの追加実行
 			AddRange(lBox, fPath, fName, fExte, fThumb);
@@ -1192,10 +1192,10 @@ namespace Competent_Media_Player
 				}
 			}
 			
-			// ASX, WPLでタイトル数と項目数が合わない場合はファイル名をタイトルとする
-			if( (strPlaylist == PLAYLIST_ASX || strPlaylist == PLAYLIST_WPL) && fName.Count != fPath.Count )
+			// ASX, WVX, WPLでタイトル数と項目数が合わない場合はファイル名をタイトルとする
+			if( (strPlaylist == PLAYLIST_ASX || strPlaylist == PLAYLIST_WVX || strPlaylist == PLAYLIST_WPL) && fName.Count != fPath.Count )
 			{
-				// In ASX and WPL, titles are optional per entry. When their count differs from the
+				// In ASX, WVX and WPL, titles are optional per entry. When their count differs from the
 				// paths, every name is replaced by the file name without its extension, so the
 				// names stay aligned with the paths.
 				fName = fBase.GetRange(0, fBase.Count);

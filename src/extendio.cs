@@ -26,7 +26,7 @@ namespace Competent_Media_Player {
 			if (urlFileDialog1.ShowDialog(form) == DialogResult.OK) {
 				string path = urlFileDialog1.FilePath;
 				string filename = Path.GetFileNameWithoutExtension(path);
-				string ext = Path.GetExtension(path).Remove(0, 1).ToLower();
+				string ext = Path.GetExtension(path).TrimStart('.').ToLower();
 				// The count before adding shows whether the list was empty; only then is the first
 				// item selected.
 				int c1 = Count();

@@ -210,12 +210,14 @@ public class FormTests : IDisposable
         Assert.Equal(playing, pfd.FileName);
     }
 
-    [Fact]
-    public void StreamAddressPlaysThroughMediaPlayerControl()
+    [Theory]
+    [InlineData("mms://127.0.0.1/live.wma")]
+    [InlineData("mms://127.0.0.1/live")]
+    public void StreamAddressPlaysThroughMediaPlayerControl(string address)
     {
         TestMedia.Answer("UrlFileDialog", dialog =>
         {
-            dialog.Controls["textBox1"].Text = "mms://127.0.0.1/live.wma";
+            dialog.Controls["textBox1"].Text = address;
             ((Button)dialog.Controls["button1"]).PerformClick();
         });
         PlayerForm.Click(form, "a0103");
@@ -250,7 +252,13 @@ public class FormTests : IDisposable
         var again = PlayerForm.Start();
         Assert.Equal(new[] { "a" }, TestMedia.Field<ListBox>(again, "listBox1").Items.Cast<string>());
         Assert.EndsWith("a", TestMedia.Field<ToolStripMenuItem>(again, "a0301ToolStripMenuItem").Text);
-        again.Close();
+
+        // 空にしてから終了したリストは空で戻る
+        PlayerForm.Click(again, "b04");
+        PlayerForm.Click(again, "a11");
+        var third = PlayerForm.Start();
+        Assert.Empty(TestMedia.Field<ListBox>(third, "listBox1").Items);
+        third.Close();
     }
 }
 
@@ -264,8 +272,11 @@ public class CommandLineTests
     {
         string dir = TestMedia.TempDir();
         string exeDir = Path.GetDirectoryName(typeof(MediaPlayer).Assembly.Location);
+        // プレイヤーが受け付けないファイルを間に挟んでも、最初のファイルが選ばれて再生される
+        string notes = Path.Combine(dir, "notes.txt");
+        File.WriteAllText(notes, "メモ");
         File.WriteAllText(Path.Combine(exeDir, "app.config"), "<?xml version=\"1.0\" encoding=\"utf-8\"?>\n<configuration>\n  <configSections>\n    <section name=\"MySection\" type=\"Competent_Media_Player.SettingSection, CompetentMediaPlayer\" />\n  </configSections>\n  <MySection TitleBarPrefix=\"FILE\" />\n</configuration>\n");
-        var start = new ProcessStartInfo("mono", "\"" + Path.Combine(exeDir, "CompetentMediaPlayer.exe") + "\" \"" + TestMedia.Wav(dir, "firsttrack.wav", 5) + "\" \"" + TestMedia.Wav(dir, "secondtrack.wav", 5) + "\"") { UseShellExecute = false };
+        var start = new ProcessStartInfo("mono", "\"" + Path.Combine(exeDir, "CompetentMediaPlayer.exe") + "\" \"" + TestMedia.Wav(dir, "firsttrack.wav", 5) + "\" \"" + notes + "\" \"" + TestMedia.Wav(dir, "secondtrack.wav", 5) + "\"") { UseShellExecute = false };
         start.EnvironmentVariables["MONO_IOMAP"] = "all";
         Process player = Process.Start(start);
         try

@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Net.Sockets;
 using System.Threading;
 using System.Windows.Forms;
@@ -70,6 +71,45 @@ public class HelpTests
             string received = File.ReadAllText(Path.Combine(dir, "reports.txt"));
             Assert.Contains("再生ボタンが効かない", received);
             Assert.Contains("version: 5.0.0.0", received);
+        }
+        finally
+        {
+            server.Kill();
+            server.WaitForExit();
+        }
+    }
+
+    /// <summary>ダウンロードし、その間に出たメッセージボックスの題名を順に返す</summary>
+    private string Download(string address, string saved)
+    {
+        var captions = new System.Collections.Generic.List<string>();
+        var timer = new System.Windows.Forms.Timer { Interval = 50 };
+        timer.Tick += delegate
+        {
+            foreach (Form box in Application.OpenForms.Cast<Form>().ToArray())
+                if (box.GetType().Name == "MessageBoxForm" && box.Visible && box.DialogResult == DialogResult.None)
+                {
+                    captions.Add(box.Text);
+                    box.DialogResult = DialogResult.OK;
+                }
+        };
+        timer.Start();
+        new MultiThreadDownload(address, saved).DownloadMediaFile();
+        timer.Dispose();
+        return string.Join(",", captions);
+    }
+
+    [Fact]
+    public void DownloadCompletionOnlyAfterSuccess()
+    {
+        File.WriteAllText(Path.Combine(dir, "there.wav"), "data");
+        Process server = StartServer("5.0.0");
+        try
+        {
+            string saved = Path.Combine(dir, "saved.wav");
+            Assert.Equal("ダウンロードエラー", Download("http://127.0.0.1:8765/missing.wav", saved));
+            Assert.Equal("ダウンロードの終了", Download("http://127.0.0.1:8765/there.wav", saved));
+            Assert.Equal("data", File.ReadAllText(saved));
         }
         finally
         {

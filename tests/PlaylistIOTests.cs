@@ -72,6 +72,7 @@ public class PlaylistIOTests
     [InlineData("kbm", "KbMIDI Player Play List\n0:{0}\n2:[一曲目]\n", "一曲目")]
     [InlineData("mpcpl", "MPCPLAYLIST\n1,type,0\n1,filename,{0}\n", "春の歌")]
     [InlineData("asl", "<ALSONG_PL>\n<ALSONG_INF>0,一曲目\n{0}\n", "一曲目")]
+    [InlineData("wvx", "<ASX version=\"3.0\">\n<ENTRY>\n<REF HREF=\"{0}\"/>\n</ENTRY>\n</ASX>\n", "春の歌")]
     public void ReadOnlyFormatIsRead(string exte, string content, string name)
     {
         string a = TestMedia.Wav(dir, "春の歌.wav", 0.1);
@@ -80,6 +81,19 @@ public class PlaylistIOTests
         Assert.True(io.FixPlaylist(list, path));
         Assert.Equal(new[] { a }, Column(LISTTYPE.PATH));
         Assert.Equal(new[] { name }, Column(LISTTYPE.NAME));
+    }
+
+    [Fact]
+    public void ListThatCannotBeReadKeepsTheCurrentList()
+    {
+        string a = TestMedia.Wav(dir, "春の歌.wav", 0.1);
+        io.AddDragDrog(list, new[] { a });
+        string path = Path.Combine(dir, "bad.m3u");
+        File.WriteAllText(path, "# a comment\r\n" + a + "\r\n", sjis);
+        TestMedia.AnswerMessageBox(DialogResult.OK);
+        Assert.False(io.FixPlaylist(list, path));
+        Assert.Equal(new[] { a }, Column(LISTTYPE.PATH));
+        Assert.Equal(new[] { "春の歌" }, list.Items.Cast<string>());
     }
 
     [Fact]
