@@ -151,12 +151,11 @@ namespace Competent_Media_Player {
                 // frame stays centred.
                 fpLeft -= 5; fpTop -= 5;
                 fpWidth += 10; fpHeight += 10;
-                // The accumulated offsets are added to the current destination rather than to a
-                // stored base. Example: after two clicks, fpLeft is -10, so a left of 100 becomes
-                // 90. A second click then shifts the frame by the new total on top of what the
-                // first click already applied.
-                mmplay.SetDestinationSize(mmplay.GetDestinationLeft() + fpLeft, mmplay.GetDestinationTop() + fpTop, 
-                    mmplay.GetDestinationWidth() + fpWidth, mmplay.GetDestinationHeight() + fpHeight);
+                // Only this click's step is added to the current destination, which already holds
+                // the base frame plus the earlier offsets. Example: after two clicks, fpLeft is
+                // -10, and a base left of 100 has become 95 and then 90.
+                mmplay.SetDestinationSize(mmplay.GetDestinationLeft() - 5, mmplay.GetDestinationTop() - 5, 
+                    mmplay.GetDestinationWidth() + 10, mmplay.GetDestinationHeight() + 10);
             }
         }
 
@@ -164,8 +163,8 @@ namespace Competent_Media_Player {
             if (pfd.FilePath != "" & pfd.MultimediaType == MULTIMEDIATYPE.VIDEO) {
                 fpLeft += 5; fpTop += 5;
                 fpWidth -= 10; fpHeight -= 10;
-                mmplay.SetDestinationSize(mmplay.GetDestinationLeft() + fpLeft, mmplay.GetDestinationTop() + fpTop,
-                    mmplay.GetDestinationWidth() + fpWidth, mmplay.GetDestinationHeight() + fpHeight);
+                mmplay.SetDestinationSize(mmplay.GetDestinationLeft() + 5, mmplay.GetDestinationTop() + 5,
+                    mmplay.GetDestinationWidth() - 10, mmplay.GetDestinationHeight() - 10);
             }
         }
 

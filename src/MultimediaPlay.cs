@@ -267,8 +267,8 @@ namespace Competent_Media_Player
 				Mci("stop " + MCI_ALIAS);						// ファイル再生停止
 			else if(mediaCtrl != null)
 				mediaCtrl.Stop();
+			pfd.PlayState = PLAYSTATE.STOPPED;				// プレイヤーを停止状態にする(MCI の seek が再生を再開しないように先に)
 			SetPosition(0);
-			pfd.PlayState = PLAYSTATE.STOPPED;				// プレイヤーを停止状態にする
 		}
 
 		/// <summary>
@@ -377,7 +377,7 @@ namespace Competent_Media_Player
 		/// <returns>音量値(0～1000)</returns>
 		public int GetVolume()
 		{
-			return volumeValue;
+			return pfd.PlayVolume;					// 消音中に変えた音量も含めて、消音でなければ再生する音量
 		}
 
 		/// <summary>
@@ -387,6 +387,7 @@ namespace Competent_Media_Player
 		public void SetVolume(int volume)
 		{
 			volumeValue = volume;
+			pfd.PlayVolume = volume;				// 消音の解除とタイマーで反映する音量
 			if(IsMuted)
 				return;								// 消音中は解除時に反映する
 			if(IsMciOpened)
@@ -431,7 +432,7 @@ namespace Competent_Media_Player
 			{
 				if(IsMciOpened)
 					Mci("setaudio " + MCI_ALIAS + " on");
-				SetVolume(volumeValue);					// 音量のセット
+				SetVolume(pfd.PlayVolume);				// 音量のセット
 				SetBalance(pps.VolumeOutputBalance);	// バランスのセット
 			}
 		}
@@ -445,9 +446,8 @@ namespace Competent_Media_Player
 			if(RateOf(pfd.SpeedState) != appliedRate)
 				ApplySpeed();
 
-			// 消音状態が変わったなら反映する
-			if(pfd.IsMuteMode != IsMuted)
-				Mute(pfd.IsMuteMode);
+			// 消音(消音でなければフォームが設定した音量とバランスを反映する)
+			Mute(pfd.IsMuteMode);
 
 			// プロパティに任意のファイルパスがセットされたなら
 			if(tfilePath != pfd.FilePath)

@@ -125,6 +125,75 @@ public class FormTests : IDisposable
         Assert.Equal((mmplay.GetVolume() - 1000) * 10, volume);
     }
 
+    /// <summary>オプションダイアログの音量のタブを変えて OK を押す</summary>
+    private void VolumeOptions(bool headphone, int balance)
+    {
+        TestMedia.Answer("OptionSettingDialog", dialog =>
+        {
+            Control tab = dialog.Controls["tabControl1"].Controls["tabPage2"];
+            ((CheckBox)tab.Controls["checkBox7"]).Checked = headphone;
+            ((TrackBar)tab.Controls["trackBar1"]).Value = balance;
+            ((Button)dialog.Controls["button1"]).PerformClick();
+        });
+        PlayerForm.Click(form, "c10");
+        PlayerForm.Wait(300);
+    }
+
+    [Fact]
+    public void BalanceMuteAndHeadphoneReachThePlayer()
+    {
+        var bar = TestMedia.Field<TrackBar>(form, "trackBar2");
+        bar.Value = 800;
+        PlayFiles(TestMedia.Wav(dir, "a.wav", 5), TestMedia.Wav(dir, "b.wav", 5), TestMedia.Wav(dir, "c.wav", 5));
+        var audio = TestMedia.Field<IBasicAudio>(TestMedia.Field<MultimediaPlay>(form, "mmplay"), "basicAudio");
+        int volume = 0, balance = 0;
+
+        // ヘッドホンモードは一度だけ半分にし、次の曲でも同じ
+        VolumeOptions(true, -100);
+        audio.get_Balance(ref balance);
+        Assert.Equal(-5000, balance);
+        audio.get_Volume(ref volume);
+        Assert.Equal((400 - 1000) * 10, volume);
+        PlayerForm.Click(form, "d09");
+        PlayerForm.Click(form, "d09");
+        Assert.Equal(400, bar.Value);
+        audio = TestMedia.Field<IBasicAudio>(TestMedia.Field<MultimediaPlay>(form, "mmplay"), "basicAudio");
+
+        // 消音中に下げた音量が消音の解除で反映される
+        PlayerForm.Click(form, "d1003");
+        PlayerForm.Click(form, "d1002");
+        PlayerForm.Click(form, "d1003");
+        PlayerForm.Wait(300);
+        audio.get_Volume(ref volume);
+        Assert.Equal((300 - 1000) * 10, volume);
+
+        // ヘッドホンモードを切ると元の音量に戻り、終了時には元の音量が保存される
+        VolumeOptions(false, 0);
+        audio.get_Volume(ref volume);
+        Assert.Equal((600 - 1000) * 10, volume);
+        VolumeOptions(true, 0);
+        PlayerForm.Click(form, "a11");
+        var again = PlayerForm.Start();
+        Assert.Equal(600, TestMedia.Field<TrackBar>(again, "trackBar2").Value);
+        again.Close();
+    }
+
+    [Fact]
+    public void PanScanZoomsAboutTheCentreAndReturns()
+    {
+        PlayFiles(TestMedia.Avi(dir, "clip.avi", 320, 240, 100));
+        var mmplay = TestMedia.Field<MultimediaPlay>(form, "mmplay");
+        Func<int[]> frame = () => new[] { mmplay.GetDestinationLeft(), mmplay.GetDestinationTop(), mmplay.GetDestinationWidth(), mmplay.GetDestinationHeight() };
+        int[] b = frame();
+        PlayerForm.Click(form, "c0601");
+        PlayerForm.Click(form, "c0601");
+        Assert.Equal(new[] { b[0] - 10, b[1] - 10, b[2] + 20, b[3] + 20 }, frame());
+        PlayerForm.Click(form, "c0602");
+        Assert.Equal(new[] { b[0] - 5, b[1] - 5, b[2] + 10, b[3] + 10 }, frame());
+        PlayerForm.Click(form, "c0607");
+        Assert.Equal(b, frame());
+    }
+
     [Fact]
     public void VolumeUpAndDown()
     {

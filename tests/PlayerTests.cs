@@ -38,7 +38,9 @@ public class PlayerTests
         Assert.Equal(PLAYSTATE.PLAYING, pfd.PlayState);
 
         mmplay.Stop();
+        Thread.Sleep(300);
         Assert.Equal(0, mmplay.GetDuration(DURATIONTYPE.POSITION));
+        Assert.Equal(PLAYSTATE.STOPPED, pfd.PlayState);
         mmplay.Close();
         Assert.Equal(PLAYSTATE.CLOSED, pfd.PlayState);
     }
