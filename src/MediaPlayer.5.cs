@@ -268,7 +268,7 @@ namespace Competent_Media_Player {
                         pfd.PlayVolume = trackBar2.Value;
                     } else if (!optSettingDialog.VolumeOption2 && IsHeadphoned) {
                         IsHeadphoned = false;
-                        trackBar2.Value *= 2;
+                        trackBar2.Value = Math.Min(trackBar2.Value * 2, trackBar2.Maximum);
                         pfd.PlayVolume = trackBar2.Value;
                     }
                     switch (pfd.MultimediaType) {

@@ -167,14 +167,18 @@ public class FormTests : IDisposable
         audio.get_Volume(ref volume);
         Assert.Equal((300 - 1000) * 10, volume);
 
-        // ヘッドホンモードを切ると元の音量に戻り、終了時には元の音量が保存される
+        // ヘッドホンモードを切ると元の音量 (最大まで) に戻り、終了時には元の音量が保存される
         VolumeOptions(false, 0);
         audio.get_Volume(ref volume);
         Assert.Equal((600 - 1000) * 10, volume);
         VolumeOptions(true, 0);
+        for (int i = 0; i < 3; i++) PlayerForm.Click(form, "d1001");
+        VolumeOptions(false, 0);
+        Assert.Equal(1000, bar.Value);
+        VolumeOptions(true, 0);
         PlayerForm.Click(form, "a11");
         var again = PlayerForm.Start();
-        Assert.Equal(600, TestMedia.Field<TrackBar>(again, "trackBar2").Value);
+        Assert.Equal(1000, TestMedia.Field<TrackBar>(again, "trackBar2").Value);
         again.Close();
     }
 
