@@ -40,14 +40,10 @@ namespace Competent_Media_Player
           }
         }
 
-        if (IsHeadphoned)
-        {
-          // Headphone mode halves the slider volume at load time, so it is doubled back before a
-          // new track loads, whatever the volume mode. The slider and the stored per-track volume
-          // then stay at full scale, and halving again on the next load does not compound.
-          trackBar2.Value = Math.Min(trackBar2.Value * 2, trackBar2.Maximum);
-          IsHeadphoned = false;
-        }
+        // Headphone mode halves the slider volume at load time, so it is doubled back before a
+        // new track loads, whatever the volume mode. The slider and the stored per-track volume
+        // then stay at full scale, and halving again on the next load does not compound.
+        RestoreHeadphoneVolume();
         // The outgoing track's current volume is written back to its playlist entry before a new
         // track loads. This only happens when a track was loaded (ListNumb is -1 after Release)
         // and the volume mode keeps per-track or shared values.
@@ -319,17 +315,23 @@ namespace Competent_Media_Player
       }
     }
 
+    //ヘッドホンモードで半分にした音量を元に戻す（スライダーの最大値まで）
+    private void RestoreHeadphoneVolume()
+    {
+      if (IsHeadphoned)
+      {
+        trackBar2.Value = Math.Min(trackBar2.Value * 2, trackBar2.Maximum);
+        IsHeadphoned = false;
+      }
+    }
+
     //当プログラムでのファイル終了処理
     private void Release()
     {
       if (pfd.PlayState != PLAYSTATE.CLOSED)
       {
         // ヘッドホンモードで半分にした音量は、音量の設定に関係なく元に戻す（終了時に保存される値も元の音量）
-        if (IsHeadphoned)
-        {
-          trackBar2.Value = Math.Min(trackBar2.Value * 2, trackBar2.Maximum);
-          IsHeadphoned = false;
-        }
+        RestoreHeadphoneVolume();
         // The non-short-circuit & evaluates both of its operands. The write-back needs a non-empty
         // playlist, an index below Count, and a non-DEFAULT volume mode.
         if (plEdit.Count() > 0 &

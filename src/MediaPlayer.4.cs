@@ -75,9 +75,7 @@ namespace Competent_Media_Player
 
                 if (optSettingDialog.BaseOption2)
                 {
-                    if (listBox1.Items.Count > 0) { plIO.SaveSystemPlaylist(); }
-                    // 空のプレイリストは次回も空で始まるように System.dfp を削除する
-                    else { File.Delete(Path.GetDirectoryName(Application.ExecutablePath) + "\\System.dfp"); }
+                    plIO.SaveSystemPlaylist();
                 }
 
                 if (optSettingDialog.BaseOption4)

@@ -267,8 +267,7 @@ namespace Competent_Media_Player {
                         trackBar2.Value /= 2;
                         pfd.PlayVolume = trackBar2.Value;
                     } else if (!optSettingDialog.VolumeOption2 && IsHeadphoned) {
-                        IsHeadphoned = false;
-                        trackBar2.Value = Math.Min(trackBar2.Value * 2, trackBar2.Maximum);
+                        RestoreHeadphoneVolume();
                         pfd.PlayVolume = trackBar2.Value;
                     }
                     switch (pfd.MultimediaType) {

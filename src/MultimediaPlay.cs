@@ -59,9 +59,8 @@ namespace Competent_Media_Player
 		/// </summary>
 		private bool IsMciOpened;
 		/// <summary>
-		/// 設定した音量(0～1000)・適用済みの速度・消音状態
+		/// 適用済みの速度・消音状態(音量は pfd.PlayVolume)
 		/// </summary>
-		private int volumeValue = 500;
 		private double appliedRate = 1;
 		private bool IsMuted;
 		/// <summary>
@@ -386,7 +385,6 @@ namespace Competent_Media_Player
 		/// <param name="volume">音量値(0～1000)</param>
 		public void SetVolume(int volume)
 		{
-			volumeValue = volume;
 			pfd.PlayVolume = volume;				// 消音の解除とタイマーで反映する音量
 			if(IsMuted)
 				return;								// 消音中は解除時に反映する
@@ -405,8 +403,8 @@ namespace Competent_Media_Player
 			if(IsMciOpened)
 			{
 				// 片方の音量を下げてバランスを取る
-				int left = balance > 0 ? volumeValue * (200 - balance) / 200 : volumeValue;
-				int right = balance < 0 ? volumeValue * (200 + balance) / 200 : volumeValue;
+				int left = balance > 0 ? pfd.PlayVolume * (200 - balance) / 200 : pfd.PlayVolume;
+				int right = balance < 0 ? pfd.PlayVolume * (200 + balance) / 200 : pfd.PlayVolume;
 				Mci("setaudio " + MCI_ALIAS + " left volume to " + left);
 				Mci("setaudio " + MCI_ALIAS + " right volume to " + right);
 			}

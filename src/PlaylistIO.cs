@@ -1892,6 +1892,13 @@ namespace Competent_Media_Player
 			// 保存対象プレイリストのファイルパスを取得
 			string pListPath = Path.GetDirectoryName(Application.ExecutablePath) + "\\System.dfp";
 			
+			// 空のプレイリストは次回も空で始まるようにファイルを削除する
+			if( IsEmpty() )
+			{
+				File.Delete(pListPath);
+				return;
+			}
+			
 			// プレイリストのタイトルを取得
 			string pListBaseName = Path.GetFileNameWithoutExtension(pListPath);
 
