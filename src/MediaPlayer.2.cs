@@ -333,8 +333,9 @@ namespace Competent_Media_Player
         // ヘッドホンモードで半分にした音量は、音量の設定に関係なく元に戻す（終了時に保存される値も元の音量）
         RestoreHeadphoneVolume();
         // The non-short-circuit & evaluates both of its operands. The write-back needs a non-empty
-        // playlist, an index below Count, and a non-DEFAULT volume mode.
-        if (plEdit.Count() > 0 &
+        // playlist, an index inside the list (-1 when the playing entry was removed), and a
+        // non-DEFAULT volume mode.
+        if (plEdit.Count() > 0 & (pfd.ListNumb > -1) &
             (pfd.ListNumb < plEdit.Count()) &&
             (optSettingDialog.VolumeOption1 != VOLUMETYPE.DEFAULT))
         {
@@ -821,8 +822,9 @@ namespace Competent_Media_Player
             frameWidth + fpWidth, frameHeight + fpHeight);
             break;
         }
-        fsVideoFrameX = frameLeft + fpLeft;
-        fsVideoFrameY = frameTop + fpTop;
+        // 移動（右・左・上・下）は基準の枠に fpLeft・fpTop を足すので、基準の枠は位置のずれを含めない
+        fsVideoFrameX = frameLeft;
+        fsVideoFrameY = frameTop;
       }
     }
 

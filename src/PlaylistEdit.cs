@@ -347,6 +347,8 @@ namespace Competent_Media_Player
                 else
                 {
                     // 再生中のアイテムが無い場合はメディア再生を解放する
+                    // （再生中の項目は削除済みなので、リスト番号を無効にして音量を他の項目へ書き戻さない）
+                    pfd.ListNumb = -1;
                     this.MediaRelease();
 
                     // リストボックスのインデックスは削除前の選択位置にする（範囲外の場合は先頭、空の場合は選択なし）
@@ -439,6 +441,7 @@ namespace Competent_Media_Player
                     {
                         // 再生中のアイテム（予定）は塵となったので、強制的に０番目（先頭）へ移動する
                         lBox.SelectedIndex = 0;
+                        pfd.ListNumb = -1;
 
                         // 再生状態が停止以外の場合はメディア再生を終了する
                         if (pfd.PlayState != PLAYSTATE.CLOSED) { this.MediaClose(); }
@@ -459,6 +462,7 @@ namespace Competent_Media_Player
                             if (ListIndex.IndexOf(Count3) == -1)
                             {
                                 lBox.SelectedIndex = 0;
+                                pfd.ListNumb = -1;
                                 MediaClose();
                             }
                             else
@@ -467,6 +471,7 @@ namespace Competent_Media_Player
                                 if (ListIndex[ListIndex.IndexOf(Count3)] != Count3)
                                 {
                                     lBox.SelectedIndex = 0;
+                                    pfd.ListNumb = -1;
                                     MediaClose();
                                 }
                                 else

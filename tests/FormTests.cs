@@ -196,6 +196,16 @@ public class FormTests : IDisposable
         Assert.Equal(new[] { b[0] - 5, b[1] - 5, b[2] + 10, b[3] + 10 }, frame());
         PlayerForm.Click(form, "c0607");
         Assert.Equal(b, frame());
+
+        // 位置を維持したまま大きさを変えても、移動は 10 ずつで、元に戻すと基準の枠に戻る
+        TestMedia.Field<OptionSettingDialog>(form, "optSettingDialog").VideoOption2 = true;
+        PlayerForm.Click(form, "c0603");
+        PlayerForm.Click(form, "c0503");
+        int left = mmplay.GetDestinationLeft();
+        PlayerForm.Click(form, "c0603");
+        Assert.Equal(left + 10, mmplay.GetDestinationLeft());
+        PlayerForm.Click(form, "c0607");
+        Assert.Equal(left - 10, mmplay.GetDestinationLeft());
     }
 
     [Fact]

@@ -222,6 +222,30 @@ public class PlaylistEditTests
             PlayerForm.Click(player, "b07");
             Assert.Empty(box.Items);
             Assert.Equal(PLAYSTATE.CLOSED, state.PlayState);
+
+            // 曲ごとの音量: 再生中の項目を消しても、残った bravo の音量は変わらない
+            TestMedia.Field<OptionSettingDialog>(player, "optSettingDialog").VolumeOption1 = VOLUMETYPE.SEPARATE;
+            var bar = TestMedia.Field<TrackBar>(player, "trackBar2");
+            foreach (string menu in new[] { "b07", "b08" })
+            {
+                string d = TestMedia.Wav(dir, "delta.wav", 5);
+                PlayerForm.Click(player, "b04");
+                PlayerForm.Drop(player, d, b);
+                box.SelectedIndex = 1;
+                PlayerForm.Click(player, "d01");
+                bar.Value = 800;
+                PlayerForm.Click(player, "d08");
+                bar.Value = 300;
+                if (menu == "b07") File.Delete(d);
+                else TestMedia.Answer("DeleteSelectDialog", dialog =>
+                {
+                    ((CheckedListBox)dialog.Controls["checkedListBox1"]).SetItemChecked(0, true);
+                    ((Button)dialog.Controls["button1"]).PerformClick();
+                });
+                PlayerForm.Click(player, menu);
+                Assert.Equal(PLAYSTATE.CLOSED, state.PlayState);
+                Assert.Equal("800", TestMedia.Field<PlaylistEdit>(player, "plEdit").GetItemInfo(LISTTYPE.VOLM, 0));
+            }
         }
         finally
         {
