@@ -15,7 +15,7 @@ namespace Competent_Media_Player
 	/// </summary>
 	internal struct COPYDATASTRUCT
 	{
-		public int dwData;	// どのアプリから送信してきたか判断する番号等を入れておく
+		public IntPtr dwData;	// どのアプリから送信してきたか判断する番号等を入れておく
 		public uint cbData;	// 送信するデータの大きさを入れる
 		public IntPtr lpData;	// データへのポインタ
 	}

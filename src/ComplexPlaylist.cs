@@ -171,6 +171,10 @@ namespace Competent_Media_Player
                     case LISTTYPE.EXTE:
                         ind = Complexlist.extelist.IndexOf(item, ind);
                         break;
+                    // VOLM とそれ以外は IndexOf と同じく検索せず、一致なしとする
+                    default:
+                        ind = -1;
+                        break;
                 }
 
                 if (ind == -1) break;

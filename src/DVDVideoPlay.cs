@@ -181,6 +181,13 @@ namespace Competent_Media_Player
 					cmdOption.dvdCmd = null;					// DVDコントロールを初期化
 				}
 
+				// Loadで取得したDVDコントロールインターフェイスが残存しているなら
+				if(dvdCtrl != null)
+				{
+					Marshal.ReleaseComObject(dvdCtrl);			// DVDコントロールインターフェイスのCOM生成を破棄
+					dvdCtrl = null;								// DVDコントロールインターフェイスを初期化
+				}
+
 				// グラフビルダーの文が残存しているなら
 				if(graphBuilder != null)
 				{

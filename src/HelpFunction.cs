@@ -86,9 +86,8 @@ namespace Competent_Media_Player
 		/// </summary>
 		public void UpdateSearch(Form form)
 		{
-			UpdateSearcher uSearcher = new UpdateSearcher();
 			// Modal over the given form, so the caller is blocked until the update dialog closes.
-			uSearcher.ShowDialog(form);
+			using (UpdateSearcher uSearcher = new UpdateSearcher()) uSearcher.ShowDialog(form);
 		}
 
 		#endregion
@@ -133,9 +132,8 @@ namespace Competent_Media_Player
 		/// </summary>
 		public void SendErrorReport(Form form)
 		{
-			ErrorReportSender errSender = new ErrorReportSender();
 			// Modal like the update check; the sender dialog is created fresh on every call.
-			errSender.ShowDialog(form);
+			using (ErrorReportSender errSender = new ErrorReportSender()) errSender.ShowDialog(form);
 		}
 
 		#endregion

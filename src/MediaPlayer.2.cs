@@ -55,6 +55,8 @@ namespace Competent_Media_Player
 
         timer3.Stop();
         axWindowsMediaPlayer1.Visible = false;
+        // 背景の画像を破棄してファイルを手放す
+        if (pictureBox1.BackgroundImage != null) pictureBox1.BackgroundImage.Dispose();
         pictureBox1.BackgroundImage = null;
         pictureBox1.Visible = false;
         playJumpDialog.Close();
@@ -372,6 +374,7 @@ namespace Competent_Media_Player
       IsNowloading = false;
       timer3.Stop();
       axWindowsMediaPlayer1.Visible = false;
+      if (pictureBox1.BackgroundImage != null) pictureBox1.BackgroundImage.Dispose();
       pictureBox1.BackgroundImage = null;
       pictureBox1.Visible = false;
       SetTitleBarText();
@@ -402,11 +405,13 @@ namespace Competent_Media_Player
               foreach (string asc in filetype)
               {
                 // The list is rebuilt on every track, grouped by extension pattern in the order of
-                // filetype. An empty folder leaves slideshow empty, and indexing [0] then throws.
+                // filetype.
                 slideshow.AddRange(System.IO.Directory.GetFiles(optSettingDialog.GraphicsPath, asc, System.IO.SearchOption.TopDirectoryOnly));
               }
             }
             sCount = 0;
+            // 画像の無いフォルダでは背景を出さず、スライドショーも始めない
+            if (slideshow.Count == 0) { pictureBox1.BackgroundImage = null; break; }
             pictureBox1.BackgroundImage = System.Drawing.Image.FromFile(slideshow[sCount]);
             // sCount points to the next slide, which timer3 presumably shows after SlideShowTime
             // seconds.
@@ -427,10 +432,10 @@ namespace Competent_Media_Player
     //オーディオCDドライブを取得する
     private void GetAudioCDDrives()
     {
-      // The array has 10 slots indexed by position among the logical drives, so more than ten
-      // drives would overflow it. Empty slots are expected.
-      tsmItems = new ToolStripMenuItem[10];
+      // The array has one slot per logical drive, indexed by position among them. Empty slots
+      // are expected.
       string[] drives = Directory.GetLogicalDrives();
+      tsmItems = new ToolStripMenuItem[drives.Length];
       this.SuspendLayout();
       a12ToolStripMenuItem.DropDownItems.Clear();
       for (int i = 0; i < drives.Length; i++)

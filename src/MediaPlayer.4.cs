@@ -417,8 +417,11 @@ namespace Competent_Media_Player
                 // after the last item.
                 if (File.Exists(slideshow[sCount]))
                 {
+                    System.Drawing.Image oldImage = this.pictureBox1.BackgroundImage;
                     this.pictureBox1.BackgroundImage =
                         System.Drawing.Image.FromFile(slideshow[sCount]);
+                    // 前のスライドの画像を破棄してファイルを手放す
+                    if (oldImage != null) oldImage.Dispose();
                 }
                 
                 if (sCount < slideshow.Count - 1)
@@ -614,12 +617,13 @@ namespace Competent_Media_Player
 				}
 				else if (e.X > 8 & e.X <= pos1)
 				{
-					// Seek maps the click's X to a position in steps of Duration/(width-20) with
-					// integer division, so the quotient is taken first. Example: Duration 100000
-					// and width 220 give 100000/200 = 500 per pixel, and X = 109 seeks to 500 *
-					// 100 = 50000. If Duration is smaller than width-20, the quotient is 0 and
-					// every click inside the bar seeks to 0.
-					sPos = pfd.Duration / (pos1 - 12) * (e.X - 9);
+					// Seek maps the click's X to a position in steps of Duration/(width-17) with
+					// integer division, so the quotient is taken first and X = width-8 stays
+					// within Duration. Example: Duration 100000 and width 217 give 100000/200 =
+					// 500 per pixel, and X = 109 seeks to 500 * 100 = 50000. If Duration is
+					// smaller than width-17, the quotient is 0 and every click inside the bar
+					// seeks to 0.
+					sPos = pfd.Duration / (pos1 - 9) * (e.X - 9);
 				}
 				else
 				{

@@ -603,8 +603,7 @@ namespace Competent_Media_Player {
         }
 
         private void e05ToolStripMenuItem_Click(object sender, System.EventArgs e) {
-            AboutBox1 abbox = new AboutBox1();
-            abbox.ShowDialog(this);
+            using (AboutBox1 abbox = new AboutBox1()) abbox.ShowDialog(this);
         }
 
         private void p4ToolStripMenuItem_Click(object sender, System.EventArgs e) {

@@ -172,7 +172,7 @@ namespace Competent_Media_Player
                 this.graphBuilder = (IGraphBuilder)comObj; comObj = null;
 
                 // A negative HRESULT means the graph could not be built for this file.
-                // graphBuilder stays set, and Close is only called on success.
+                // graphBuilder stays set until the caller's Close, on failure as on success.
                 int hr = this.graphBuilder.RenderFile(filepath, null);
                 if (hr < 0)
                 {
@@ -325,6 +325,9 @@ namespace Competent_Media_Player
                         // ピント画面の画幅をセット
                         pid.MovieWidth = 0;
                         pid.MovieHeight = 0;
+
+                        // 読込に失敗しても作られたグラフは解放する
+                        Close();
                     }
                 }
                 // ファイルの存在を確認できなかったとき

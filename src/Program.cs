@@ -58,6 +58,8 @@ namespace Competent_Media_Player
                 Application.SetCompatibleTextRenderingDefault(false);
 
                 Application.Run(new MediaPlayer());
+                // 所有したまま閉じると放棄されたミューテックスになるので解放する
+                mutex.ReleaseMutex();
             }
             else
             {
@@ -104,7 +106,7 @@ namespace Competent_Media_Player
                                 COPYDATASTRUCT wcopy = new COPYDATASTRUCT();
 
                                 //set file path and file path length
-                                wcopy.dwData = 1351;
+                                wcopy.dwData = (IntPtr)1351;
                                 // Byte count for UTF-16 including the terminating null: a
                                 // 10-character path gives (10+1)*2 = 22 bytes.
                                 wcopy.cbData = (uint)((filePath.Length + 1) * 2);

@@ -27,14 +27,14 @@ namespace Competent_Media_Player {
 				string path = urlFileDialog1.FilePath;
 				string filename = Path.GetFileNameWithoutExtension(path);
 				string ext = Path.GetExtension(path).TrimStart('.').ToLower();
-				// The count before adding shows whether the list was empty; only then is the first
-				// item selected.
+				// The count before adding shows whether the list was empty; only then, and only if
+				// something was added, is the first item selected.
 				int c1 = Count();
 				// 拡張子がplsの場合はプレイリストとみなし、LoadPLSPlaylist関数を呼出す
 				if (ext.IndexOf("asx") != -1) LoadASXMetafile(lBox, path);
 				else if (ext.IndexOf("pls") != -1) {
 					if (LoadPLSPlaylist(lBox, path)) {
-						lBox.SelectedIndex = 0;
+						if (Count() > 0) lBox.SelectedIndex = 0;
 						pld.ListPath = path;
 						pld.ListName = System.IO.Path.GetFileNameWithoutExtension(path);
 						pld.ListExte = System.IO.Path.GetExtension(path).Remove(0, 1).ToLower();
@@ -42,7 +42,7 @@ namespace Competent_Media_Player {
 				} else {
 					Add(lBox, path, filename, ext, -1);
 				}
-				if (c1 == 0) lBox.SelectedIndex = 0;
+				if (c1 == 0 & Count() > 0) lBox.SelectedIndex = 0;
 			}
 		}
 		/// <summary>
@@ -120,7 +120,7 @@ namespace Competent_Media_Player {
 					else {
 						// Each href adds one item to four parallel lists; the length is given as
 						// "-1".
-						if (mat1.Success) { exp_p.Add(mat1.Groups[1].Value); exp_e.Add(Path.GetExtension(mat1.Groups[1].Value).Remove(0, 1).ToLower()); exp_x.Add("-1"); exp_t.Add(Path.GetFileNameWithoutExtension(mat1.Groups[1].Value)); }
+						if (mat1.Success) { exp_p.Add(mat1.Groups[1].Value); exp_e.Add(Path.GetExtension(mat1.Groups[1].Value).TrimStart('.').ToLower()); exp_x.Add("-1"); exp_t.Add(Path.GetFileNameWithoutExtension(mat1.Groups[1].Value)); }
 						if (mat3.Success) exp_d.Add(mat3.Groups[1].Value);
 					}
 				}

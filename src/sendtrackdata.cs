@@ -19,7 +19,7 @@ namespace Competent_Media_Player {
 		// 構造体を定義
 		private struct COPYDATASTRUCT
 		{
-			public int dwData;
+			public IntPtr dwData;
 			public uint cbData;
 			public IntPtr lpData;
 		}
@@ -39,7 +39,7 @@ namespace Competent_Media_Player {
 				else msg = Application.ProductName + "\\0Music\\01\\0" + "{0} - {1}" + "\\0"
 					+ title + "\\0" + artist + "\\0" + "\\0";
 				COPYDATASTRUCT cds;
-				cds.dwData = (int)1351;
+				cds.dwData = (IntPtr)1351;
 				// The byte count covers UTF-16 text plus its terminator, at two bytes per
 				// character: 10 characters give 22 bytes.
 				cds.cbData = (uint)((msg.Length + 1) * 2);

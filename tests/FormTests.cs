@@ -2,6 +2,7 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Competent_Media_Player;
 using DShowControlNET;
@@ -100,6 +101,35 @@ public class FormTests : IDisposable
         Assert.InRange(Position, 5000, 5500);
         PlayerForm.Click(form, "d0502");
         Assert.InRange(Position, 0, 500);
+
+        // シークバーの右端近くを押しても曲の長さを越えない
+        var bar = TestMedia.Field<TrackBar>(form, "trackBar1");
+        typeof(Control).GetMethod("OnMouseDown", BindingFlags.Instance | BindingFlags.NonPublic)
+            .Invoke(bar, new object[] { new MouseEventArgs(MouseButtons.Left, 1, bar.Width - 8, 8, 0) });
+        Assert.InRange(Position, 19000, 20000);
+    }
+
+    [Fact]
+    public void SlideShowOfTheFolderImages()
+    {
+        var options = TestMedia.Field<OptionSettingDialog>(form, "optSettingDialog");
+        options.VisualGrahpics = true;
+        options.BackGraphic = SHOWGRAPHIC.SLIDE;
+        options.SlideShowTime = 1;
+        options.GraphicsPath = TestMedia.TempDir();
+        PlayFiles(TestMedia.Wav(dir, "a.wav", 5), TestMedia.Wav(dir, "b.wav", 5));
+        Assert.Equal(PLAYSTATE.PLAYING, pfd.PlayState);
+
+        // 画像が二枚のフォルダでは順に表示し、前の画像は破棄する
+        options.GraphicsPath = dir;
+        foreach (string name in new[] { "1.png", "2.png" })
+            using (var image = new System.Drawing.Bitmap(4, 4)) image.Save(Path.Combine(dir, name));
+        PlayerForm.Click(form, "d09");
+        var picture = TestMedia.Field<PictureBox>(form, "pictureBox1");
+        System.Drawing.Image first = picture.BackgroundImage;
+        PlayerForm.Wait(1300);
+        Assert.NotSame(first, picture.BackgroundImage);
+        Assert.Throws<ArgumentException>(() => first.Width);
     }
 
     [Fact]

@@ -108,7 +108,9 @@ public class PlaylistIOTests
     [Theory]
     [InlineData("list.asx", "<ASX version=\"3.0\">\r\n<TITLE>局</TITLE>\r\n<ENTRY>\r\n<TITLE>朝の番組</TITLE>\r\n<REF HREF=\"mms://127.0.0.1/morning.wma\"/>\r\n</ENTRY>\r\n</ASX>\r\n", "朝の番組")]
     [InlineData("list.pls", "[playlist]\r\nFile1=http://127.0.0.1:8000/live\r\nTitle1=(#1 - 1/10) 夜の放送\r\nNumberOfEntries=1\r\n", "夜の放送")]
-    public void ListIsReadFromAnAddress(string file, string content, string name)
+    [InlineData("live.asx", "<ASX version=\"3.0\">\r\n<ENTRY>\r\n<REF HREF=\"mms://127.0.0.1/live\"/>\r\n</ENTRY>\r\n</ASX>\r\n", "live")]
+    [InlineData("none.asx", "<ASX version=\"3.0\">\r\n</ASX>\r\n")]
+    public void ListIsReadFromAnAddress(string file, string content, params string[] names)
     {
         var listener = new TcpListener(IPAddress.Loopback, 0);
         listener.Start();
@@ -138,7 +140,7 @@ public class PlaylistIOTests
         });
         exIO.AddInternetFile(form, list);
         listener.Stop();
-        Assert.Equal(new[] { name }, Column(LISTTYPE.NAME));
+        Assert.Equal(names, Column(LISTTYPE.NAME));
     }
 
     [Fact]
