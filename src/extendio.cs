@@ -168,7 +168,7 @@ namespace Competent_Media_Player {
 								if (System.IO.Path.HasExtension(fileval) == false & ext_status == EXISTTYPE.INTERNET) {
 									if (fileval.LastIndexOf('/') != fileval.Length - 1) fileval += "/";
 									ext = "/none"; pld.SaveProtect = true;
-								} else ext = System.IO.Path.GetExtension(fileval).Remove(0, 1).ToLower();
+								} else ext = System.IO.Path.GetExtension(fileval).TrimStart('.').ToLower();
 								filelst.Add(fileval); extlst.Add(ext); length.Add("-1");
 							} else if (f == -1 & v != -1) {
 								if (System.IO.Path.HasExtension(fileval) == false & ext_status == EXISTTYPE.INTERNET) {

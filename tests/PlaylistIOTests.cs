@@ -109,6 +109,7 @@ public class PlaylistIOTests
     [InlineData("list.asx", "<ASX version=\"3.0\">\r\n<TITLE>局</TITLE>\r\n<ENTRY>\r\n<TITLE>朝の番組</TITLE>\r\n<REF HREF=\"mms://127.0.0.1/morning.wma\"/>\r\n</ENTRY>\r\n</ASX>\r\n", "朝の番組")]
     [InlineData("list.pls", "[playlist]\r\nFile1=http://127.0.0.1:8000/live\r\nTitle1=(#1 - 1/10) 夜の放送\r\nNumberOfEntries=1\r\n", "夜の放送")]
     [InlineData("live.asx", "<ASX version=\"3.0\">\r\n<ENTRY>\r\n<REF HREF=\"mms://127.0.0.1/live\"/>\r\n</ENTRY>\r\n</ASX>\r\n", "live")]
+    [InlineData("mms.pls", "[playlist]\r\nFile1=mms://127.0.0.1/live\r\nNumberOfEntries=1\r\n", "live")]
     [InlineData("none.asx", "<ASX version=\"3.0\">\r\n</ASX>\r\n")]
     public void ListIsReadFromAnAddress(string file, string content, params string[] names)
     {
