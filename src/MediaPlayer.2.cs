@@ -55,9 +55,7 @@ namespace Competent_Media_Player
 
         timer3.Stop();
         axWindowsMediaPlayer1.Visible = false;
-        // 背景の画像を破棄してファイルを手放す
-        if (pictureBox1.BackgroundImage != null) pictureBox1.BackgroundImage.Dispose();
-        pictureBox1.BackgroundImage = null;
+        SetBackImage(null);
         pictureBox1.Visible = false;
         playJumpDialog.Close();
         // The jump dialog is recreated because a closed form cannot be shown again.
@@ -374,8 +372,7 @@ namespace Competent_Media_Player
       IsNowloading = false;
       timer3.Stop();
       axWindowsMediaPlayer1.Visible = false;
-      if (pictureBox1.BackgroundImage != null) pictureBox1.BackgroundImage.Dispose();
-      pictureBox1.BackgroundImage = null;
+      SetBackImage(null);
       pictureBox1.Visible = false;
       SetTitleBarText();
       playJumpDialog.Close();
@@ -394,7 +391,7 @@ namespace Competent_Media_Player
         switch (optSettingDialog.BackGraphic)
         {
           case SHOWGRAPHIC.SINGLE:
-            pictureBox1.BackgroundImage = System.Drawing.Image.FromFile(optSettingDialog.GraphicsPath);
+            SetBackImage(System.Drawing.Image.FromFile(optSettingDialog.GraphicsPath));
             break;
           case SHOWGRAPHIC.SLIDE:
             // This repeats the outer case's condition, so it is always true here.
@@ -411,8 +408,8 @@ namespace Competent_Media_Player
             }
             sCount = 0;
             // 画像の無いフォルダでは背景を出さず、スライドショーも始めない
-            if (slideshow.Count == 0) { pictureBox1.BackgroundImage = null; break; }
-            pictureBox1.BackgroundImage = System.Drawing.Image.FromFile(slideshow[sCount]);
+            if (slideshow.Count == 0) { SetBackImage(null); break; }
+            SetBackImage(System.Drawing.Image.FromFile(slideshow[sCount]));
             // sCount points to the next slide, which timer3 presumably shows after SlideShowTime
             // seconds.
             sCount++;
@@ -424,9 +421,17 @@ namespace Competent_Media_Player
       }
       else
       {
-        pictureBox1.BackgroundImage = null;
+        SetBackImage(null);
         pictureBox1.Visible = false;
       }
+    }
+
+    //背景の画像を差し替え、前の画像は破棄してファイルを手放す
+    private void SetBackImage(System.Drawing.Image image)
+    {
+      System.Drawing.Image oldImage = pictureBox1.BackgroundImage;
+      pictureBox1.BackgroundImage = image;
+      if (oldImage != null) oldImage.Dispose();
     }
 
     //オーディオCDドライブを取得する

@@ -417,11 +417,7 @@ namespace Competent_Media_Player
                 // after the last item.
                 if (File.Exists(slideshow[sCount]))
                 {
-                    System.Drawing.Image oldImage = this.pictureBox1.BackgroundImage;
-                    this.pictureBox1.BackgroundImage =
-                        System.Drawing.Image.FromFile(slideshow[sCount]);
-                    // 前のスライドの画像を破棄してファイルを手放す
-                    if (oldImage != null) oldImage.Dispose();
+                    SetBackImage(System.Drawing.Image.FromFile(slideshow[sCount]));
                 }
                 
                 if (sCount < slideshow.Count - 1)
