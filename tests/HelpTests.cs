@@ -131,9 +131,12 @@ public class HelpTests
         {
             foreach (string name in files)
                 File.Copy(Path.Combine(Path.GetDirectoryName(typeof(HelpTests).Assembly.Location), name), Path.Combine(PlayerForm.ExeDir, name), true);
+            // xdg-open は別のプロセスで動くので、一つ目が記録されてから二つ目を開く
+            Action<int> waitFor = lines => { for (int i = 0; i < 50 && (!File.Exists(record) || File.ReadAllLines(record).Length < lines); i++) Thread.Sleep(100); };
             help.ShowHelpFile();
+            waitFor(1);
             help.ShowReleaseNote();
-            for (int i = 0; i < 50 && (!File.Exists(record) || File.ReadAllLines(record).Length < 2); i++) Thread.Sleep(100);
+            waitFor(2);
             Assert.Equal(new[] { Path.Combine(PlayerForm.ExeDir, files[0]), Path.Combine(PlayerForm.ExeDir, files[1]) }, File.ReadAllLines(record));
         }
         finally
