@@ -37,5 +37,5 @@ namespace Competent_Media_Player
 	}
 
 	// ダウンロードのコールバック
-	public delegate void DownlloadCallBack();
+	public delegate void DownloadCallBack();
 }

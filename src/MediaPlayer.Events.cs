@@ -96,7 +96,7 @@ namespace Competent_Media_Player
                 Release();
             }
 
-            setting.IsAlreadryUpdate = true;
+            setting.IsAlreadyUpdate = true;
 
             setting.BaseOption1 = optSettingDialog.BaseOption1;
             setting.BaseOption2 = optSettingDialog.BaseOption2;
@@ -109,7 +109,7 @@ namespace Competent_Media_Player
             setting.VolumeRestore = optSettingDialog.VolumeOption1;
             setting.VolumeOption2 = optSettingDialog.VolumeOption2;
             setting.VolumeBalance = optSettingDialog.VolumeBalance;
-            setting.DefaultVolume = optSettingDialog.DefalutVolume;
+            setting.DefaultVolume = optSettingDialog.DefaultVolume;
             setting.VolumeValue = trackBar2.Value;
 
             setting.MuteMode = d1003ToolStripMenuItem.Checked;
@@ -132,7 +132,7 @@ namespace Competent_Media_Player
             setting.ShowToolTip = optSettingDialog.ShowToolTip;
             setting.tidlcGesture = optSettingDialog.tidlcGesture;
 
-            setting.VisualGrahpics = optSettingDialog.VisualGrahpics;
+            setting.VisualGraphics = optSettingDialog.VisualGraphics;
             setting.BackGraphic = optSettingDialog.BackGraphic;
             setting.GraphicsPath = optSettingDialog.GraphicsPath;
             setting.SlideShowTime = optSettingDialog.SlideShowTime;
@@ -192,7 +192,7 @@ namespace Competent_Media_Player
                     }
                     else
                     {
-                        plIO.AddDragDrog(listBox1, args);
+                        plIO.AddDragDrop(listBox1, args);
                         // If adding changed nothing, for example because the path was rejected,
                         // the pending play request is cancelled so timer4 does not start an item
                         // that was not added.
@@ -349,7 +349,7 @@ namespace Competent_Media_Player
 				case PLAYSTATE.PLAYING:
 					// Reset so the blink cycle starts fresh the next time playback pauses or
 					// stops.
-					viewConut = 0;
+					viewCount = 0;
                     if (pps.PlayMediaMode == PLAYMEDIAMODE.NETRADIO
                         | pps.PlayMediaMode == PLAYMEDIAMODE.SHOUTCAST)
                     {
@@ -364,13 +364,13 @@ namespace Competent_Media_Player
 				case PLAYSTATE.PAUSED:
 				case PLAYSTATE.STOPPED:
 					// While paused or stopped, the title label switches between the file name and
-					// a status text about every 10 ticks. viewConut counts the ticks and is reset
+					// a status text about every 10 ticks. viewCount counts the ticks and is reset
 					// on each switch and whenever playback resumes.
 					if (label1.Text == pfd.FileName)
 					{
-						if (viewConut < 10)
+						if (viewCount < 10)
 						{
-							viewConut++;
+							viewCount++;
 						}
 						else
 						{
@@ -384,20 +384,20 @@ namespace Competent_Media_Player
                                     break;
                             }
                                 
-							viewConut = 0;
+							viewCount = 0;
 						}
 					}
 					else
 					{
-						if (viewConut < 10)
+						if (viewCount < 10)
 						{
-							viewConut++;
+							viewCount++;
 						}
 						else
 						{
 							label1.Text = pfd.FileName;
 							SetTitleBarText();
-							viewConut = 0;
+							viewCount = 0;
 						}
 					}
 					break;
@@ -762,7 +762,7 @@ namespace Competent_Media_Player
 
 			string[] aryFileName = (string[])e.Data.GetData(DataFormats.FileDrop, false);
 
-			plIO.AddDragDrog(listBox1, aryFileName);
+			plIO.AddDragDrop(listBox1, aryFileName);
 			MenuEnableChange();
 		}
 
@@ -818,9 +818,9 @@ namespace Competent_Media_Player
 		}
 
 		//これを入れておかないと普段Keys.Up,Keys.Down で動作しているが音量調節するためにpanel2をアクティブにしているので動作しなくなる
-		protected override bool ProcessDialogKey(Keys keyDeta)
+		protected override bool ProcessDialogKey(Keys keyData)
 		{
-			switch (keyDeta)
+			switch (keyData)
 			{
 				case Keys.Left:						// Keys.Left		10秒戻し
 					d0502ToolStripMenuItem_Click(null,EventArgs.Empty);
@@ -838,7 +838,7 @@ namespace Competent_Media_Player
 					ActiveControl = panel2;
 					return true;
 				default:
-					return base.ProcessDialogKey(keyDeta);
+					return base.ProcessDialogKey(keyData);
 			}
 		}
 

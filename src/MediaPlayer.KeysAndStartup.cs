@@ -925,7 +925,7 @@ namespace Competent_Media_Player
                 optSettingDialog.VolumeBalance = settingSection.VolumeBalance;
                 pps.VolumeOutputBalance = settingSection.VolumeBalance;
 
-                optSettingDialog.DefalutVolume = settingSection.DefaultVolume;
+                optSettingDialog.DefaultVolume = settingSection.DefaultVolume;
 
                 optSettingDialog.UseInterface = settingSection.UseInterface;
                 pps.PlayInterface = optSettingDialog.UseInterface;
@@ -950,7 +950,7 @@ namespace Competent_Media_Player
                 optSettingDialog.ShowToolTip = settingSection.ShowToolTip;
                 optSettingDialog.tidlcGesture = settingSection.tidlcGesture;
 
-                optSettingDialog.VisualGrahpics = settingSection.VisualGrahpics;
+                optSettingDialog.VisualGraphics = settingSection.VisualGraphics;
 
                 optSettingDialog.BackGraphic = settingSection.BackGraphic;
                 optSettingDialog.GraphicsPath = settingSection.GraphicsPath;
@@ -1116,7 +1116,7 @@ namespace Competent_Media_Player
                     {
                         array = new String[] { args[i] };
 
-                        plIO.AddDragDrog(listBox1, array);
+                        plIO.AddDragDrop(listBox1, array);
 
                         UpQty++;
                     }
@@ -1129,7 +1129,7 @@ namespace Competent_Media_Player
                 {
                     // Selects the first file added from the command line. Items are appended after
                     // the existing playlist, so with 10 items already listed the first added item
-                    // stands at index 10 (Offset), whatever arguments AddDragDrog refused.
+                    // stands at index 10 (Offset), whatever arguments AddDragDrop refused.
                     listBox1.SelectedIndex = Offset;
 
                     Initialize();

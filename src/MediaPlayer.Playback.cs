@@ -101,12 +101,12 @@ namespace Competent_Media_Player
                 playVolume = trackBar2.Value;
                 break;
               case VOLUMETYPE.ALL:
-                playVolume = optSettingDialog.DefalutVolume;
+                playVolume = optSettingDialog.DefaultVolume;
                 break;
               case VOLUMETYPE.SEPARATE:
                 if (playVolume < 0)
                 {
-                  playVolume = optSettingDialog.DefalutVolume;
+                  playVolume = optSettingDialog.DefaultVolume;
                 }
                 break;
             }
@@ -207,7 +207,7 @@ namespace Competent_Media_Player
                 // For CD tracks SEPARATE behaves like ALL, because the per-track stored volume is
                 // not used here.
                 case VOLUMETYPE.SEPARATE:
-                  playVolume = optSettingDialog.DefalutVolume;
+                  playVolume = optSettingDialog.DefaultVolume;
                   break;
               }
               if (optSettingDialog.VolumeOption2)
@@ -386,7 +386,7 @@ namespace Competent_Media_Player
     private void ShowBackPicture()
     {
       timer3.Stop();
-      if (optSettingDialog.VisualGrahpics)
+      if (optSettingDialog.VisualGraphics)
       {
         switch (optSettingDialog.BackGraphic)
         {
@@ -395,7 +395,7 @@ namespace Competent_Media_Player
             break;
           case SHOWGRAPHIC.SLIDE:
             // This repeats the outer case's condition, so it is always true here.
-            if (optSettingDialog.VisualGrahpics && optSettingDialog.BackGraphic == SHOWGRAPHIC.SLIDE)
+            if (optSettingDialog.VisualGraphics && optSettingDialog.BackGraphic == SHOWGRAPHIC.SLIDE)
             {
               string[] filetype = new string[] { "*.jpg", "*.gif", "*.bmp", "*.png", "*.jpeg" };
               slideshow.Clear();

@@ -90,7 +90,7 @@ namespace Competent_Media_Player
     /// </summary>
     private int fpTop = 0, fpLeft = 0, fpWidth = 0, fpHeight = 0;
     private bool IsNowloading = false, IsHeadphoned = false;
-    private int viewConut = 0;  // シークバー表示用カウント
+    private int viewCount = 0;  // シークバー表示用カウント
     private ToolStripMenuItem[] tsmItems;
     private int sCount = 0; // スライドショー用カウント
     private String[] args;

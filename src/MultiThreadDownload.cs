@@ -11,7 +11,7 @@ namespace Competent_Media_Player {
 		/// ファイルをいただく場所
 		private string outputpath;
 		/// ファイル取得完了デリゲート
-		private DownlloadCallBack endDownload;
+		private DownloadCallBack endDownload;
 
 		/// コンストラクタ
 		public MultiThreadDownload(string inpath, string outpath) {
@@ -19,7 +19,7 @@ namespace Competent_Media_Player {
 			// after every download that succeeded.
 			inputpath = inpath;
 			outputpath = outpath;
-			endDownload = new DownlloadCallBack(CallBackResult);
+			endDownload = new DownloadCallBack(CallBackResult);
 		}
 		/// コンストラクタオーバーロード
 		public MultiThreadDownload(string ipath, string opath, bool noneDialog) {
@@ -27,7 +27,7 @@ namespace Competent_Media_Player {
 			outputpath = opath;
 			// When noneDialog is true no callback is set, so the download finishes without the
 			// completion message box.
-			if (noneDialog == false) endDownload = new DownlloadCallBack(CallBackResult);
+			if (noneDialog == false) endDownload = new DownloadCallBack(CallBackResult);
 		}
 
 		/// <summary>

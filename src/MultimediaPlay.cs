@@ -137,7 +137,7 @@ namespace Competent_Media_Player
 				{
 					// ファイルを別名で開く
 					if(Mci("open \"" + filePath + "\" alias " + MCI_ALIAS) != 0)
-						return MultimediaProperty.M_CANNOT_RENDAR_FILE;
+						return MultimediaProperty.M_CANNOT_RENDER_FILE;
 					IsMciOpened = true;
 					Mci("set " + MCI_ALIAS + " time format milliseconds");
 					IsVideo = GetWindowSize()[0] > 0;
@@ -146,7 +146,7 @@ namespace Competent_Media_Player
 				{
 					FilterGraph graph = new FilterGraph();			// フィルタグラフの生成
 					if(graph.RenderFile(filePath, null) < 0)		// 自動レンダリング
-						return MultimediaProperty.M_CANNOT_RENDAR_FILE;
+						return MultimediaProperty.M_CANNOT_RENDER_FILE;
 
 					graphBuilder = graph;
 					mediaCtrl = graph;
@@ -181,7 +181,7 @@ namespace Competent_Media_Player
 			pfd.MultimediaType = IsVideo ? MULTIMEDIATYPE.VIDEO : MULTIMEDIATYPE.AUDIO;
 			appliedRate = 1;
 			IsMuted = false;
-			return MultimediaProperty.M_SUCCESSED_INITIALIZE;
+			return MultimediaProperty.M_SUCCEEDED_INITIALIZE;
 		}
 
 		/// <summary>

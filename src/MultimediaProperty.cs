@@ -91,9 +91,9 @@ namespace Competent_Media_Player
         private const int WS_CLIPSIBLINGS = 0x4000000;
 
         /// <summary>メディアファイルの初期化成功</summary>
-        public const int M_SUCCESSED_INITIALIZE = 0x0000;
+        public const int M_SUCCEEDED_INITIALIZE = 0x0000;
         /// <summary>レンダリングが失敗した</summary>
-        public const int M_CANNOT_RENDAR_FILE = 0x0001;
+        public const int M_CANNOT_RENDER_FILE = 0x0001;
         /// <summary>DirectXMediaが適切なバージョンではない</summary>
         public const int M_NOT_REQUEST_VERSION = 0x0002;
         /// <summary>メディアファイルの初期化失敗</summary>
@@ -138,8 +138,8 @@ namespace Competent_Media_Player
         /// <param name="filename">名称（既存の同名プロパティを上書きする）</param>
         /// <remarks>
         /// 定数
-        /// M_SUCCESSED_INITIALIZE … メディアファイルの初期化成功
-        /// M_CANNOT_RENDAR_FILE      … レンダリングが失敗した
+        /// M_SUCCEEDED_INITIALIZE … メディアファイルの初期化成功
+        /// M_CANNOT_RENDER_FILE      … レンダリングが失敗した
         /// M_NOT_REQUEST_VERSION  … メディアコントロールが適切なバージョンではない
         /// M_FAILED_INITIALIZE     … メディアファイルの初期化失敗
         /// </remarks>
@@ -177,7 +177,7 @@ namespace Competent_Media_Player
                 if (hr < 0)
                 {
                     pid.MultimediaType = MULTIMEDIATYPE.UNKNOWN;
-                    return M_CANNOT_RENDAR_FILE;
+                    return M_CANNOT_RENDER_FILE;
                 }
 
                 // This is a hard cast, so a graph without IMediaSeeking throws and returns
@@ -191,7 +191,7 @@ namespace Competent_Media_Player
 
                 // メディアの種類を登録
                 pid.MultimediaType = GetMediaType();
-                return M_SUCCESSED_INITIALIZE;
+                return M_SUCCEEDED_INITIALIZE;
             }
             catch
             {
@@ -287,7 +287,7 @@ namespace Competent_Media_Player
                     int HR = Load(ListPath, ListName);
 
                     // プレイリスト上にて対象ファイルが見つかった場合
-                    if(HR == MultimediaProperty.M_SUCCESSED_INITIALIZE)
+                    if(HR == MultimediaProperty.M_SUCCEEDED_INITIALIZE)
                     {
                         // 再生時間をセット
                         pid.Duration = GetDuration(DURATIONTYPE.LENGTH);

@@ -13,7 +13,7 @@ namespace Competent_Media_Player
         public VOLUMETYPE VolumeOption1;
         public bool VolumeOption2;
         public int VolumeBalance;
-        public int DefalutVolume;
+        public int DefaultVolume;
         public INTERFACETYPE UseInterface;
         public PLAYTIMEVIEW MethodPlaytime;
         public double SpeedOption_Fast, SpeedOption_Slow;
@@ -22,7 +22,7 @@ namespace Competent_Media_Player
         public ASPECTRATIO aspectRatio;
         public bool ShowToolTip;
         public TIDLCGESTURE tidlcGesture;
-        public bool VisualGrahpics;
+        public bool VisualGraphics;
         public SHOWGRAPHIC BackGraphic;
         public string GraphicsPath;
         public int SlideShowTime;
@@ -42,7 +42,7 @@ namespace Competent_Media_Player
             VolumeOption1 = defaults.VolumeRestore;
             VolumeOption2 = defaults.VolumeOption2;
             VolumeBalance = defaults.VolumeBalance;
-            DefalutVolume = defaults.DefaultVolume;
+            DefaultVolume = defaults.DefaultVolume;
             UseInterface = defaults.UseInterface;
             MethodPlaytime = defaults.MethodPlaytime;
             SpeedOption_Fast = defaults.SpeedOption_Fast;
@@ -55,7 +55,7 @@ namespace Competent_Media_Player
             aspectRatio = defaults.aspectRatio;
             ShowToolTip = defaults.ShowToolTip;
             tidlcGesture = defaults.tidlcGesture;
-            VisualGrahpics = defaults.VisualGrahpics;
+            VisualGraphics = defaults.VisualGraphics;
             BackGraphic = defaults.BackGraphic;
             GraphicsPath = defaults.GraphicsPath;
             SlideShowTime = defaults.SlideShowTime;
@@ -77,7 +77,7 @@ namespace Competent_Media_Player
                 checkBox6.Checked = ShowToolTip;
                 comboBox2.SelectedIndex = (int)tidlcGesture;
                 comboBox3.SelectedIndex = (int)VolumeOption1;
-                numericUpDown1.Value = DefalutVolume;
+                numericUpDown1.Value = DefaultVolume;
                 checkBox7.Checked = VolumeOption2;
                 trackBar1.Value = VolumeBalance;
                 comboBox4.SelectedIndex = (int)UseInterface;
@@ -90,7 +90,7 @@ namespace Competent_Media_Player
                 checkBox11.Checked = VideoOption4;
                 checkBox12.Checked = keepingAspect;
                 comboBox6.SelectedIndex = (int)aspectRatio;
-                checkBox13.Checked = VisualGrahpics;
+                checkBox13.Checked = VisualGraphics;
                 comboBox7.SelectedIndex = (int)BackGraphic;
                 textBox1.Text = GraphicsPath;
                 numericUpDown4.Value = SlideShowTime;
@@ -114,7 +114,7 @@ namespace Competent_Media_Player
                 ShowToolTip = checkBox6.Checked;
                 tidlcGesture = (TIDLCGESTURE)comboBox2.SelectedIndex;
                 VolumeOption1 = (VOLUMETYPE)comboBox3.SelectedIndex;
-                DefalutVolume = (int)numericUpDown1.Value;
+                DefaultVolume = (int)numericUpDown1.Value;
                 VolumeOption2 = checkBox7.Checked;
                 VolumeBalance = trackBar1.Value;
                 UseInterface = (INTERFACETYPE)comboBox4.SelectedIndex;
@@ -127,7 +127,7 @@ namespace Competent_Media_Player
                 VideoOption4 = checkBox11.Checked;
                 keepingAspect = checkBox12.Checked;
                 aspectRatio = (ASPECTRATIO)comboBox6.SelectedIndex;
-                VisualGrahpics = checkBox13.Checked;
+                VisualGraphics = checkBox13.Checked;
                 BackGraphic = (SHOWGRAPHIC)comboBox7.SelectedIndex;
                 GraphicsPath = textBox1.Text;
                 SlideShowTime = (int)numericUpDown4.Value;

@@ -13,7 +13,7 @@ namespace Competent_Media_Player
             textBox1.Text = filepath;
             switch (errorCode)
             {
-                case MultimediaProperty.M_CANNOT_RENDAR_FILE: label2.Text = "ファイルをレンダリングできません (ファイルが無いか、対応していない形式です)。"; break;
+                case MultimediaProperty.M_CANNOT_RENDER_FILE: label2.Text = "ファイルをレンダリングできません (ファイルが無いか、対応していない形式です)。"; break;
                 case MultimediaProperty.M_NOT_REQUEST_VERSION: label2.Text = "再生に必要なコンポーネントがありません。"; break;
                 default: label2.Text = "メディアの初期化に失敗しました。"; break;
             }

@@ -292,12 +292,12 @@ namespace Competent_Media_Player
 		}
 		
 		/*
-		 * メソッド名 : AddDragDrog()
+		 * メソッド名 : AddDragDrop()
 		 * 概  要  : ドラッグ&ドロップ入手のファイルを追加するメソッド
 		 * 引  数  : リストボックス, ファイルパス配列
 		 * 戻り値  : なし
 		 */
-		public void AddDragDrog(ListBox lBox, string[] files)
+		public void AddDragDrop(ListBox lBox, string[] files)
 		{
 			// ローカルドライブファイル再生モード  又は  ネットラジオモード
 			if( pps.PlayMediaMode == PLAYMEDIAMODE.HARDDISK || pps.PlayMediaMode == PLAYMEDIAMODE.NETRADIO )
@@ -487,19 +487,19 @@ namespace Competent_Media_Player
 			
 			// 選択中のindex番号の各情報を取得
 			string selectedFileName = GetItemInfo(LISTTYPE.PATH, lb.SelectedIndex);
-			string selectedFoderName = GetItemInfo(LISTTYPE.NAME, lb.SelectedIndex);
-			string selectedFoderExte = GetItemInfo(LISTTYPE.EXTE, lb.SelectedIndex);
+			string selectedItemName = GetItemInfo(LISTTYPE.NAME, lb.SelectedIndex);
+			string selectedItemExte = GetItemInfo(LISTTYPE.EXTE, lb.SelectedIndex);
 			
 			
 			// 保存先のファイルダイアログを出す
 			SaveFileDialog fileSave = new SaveFileDialog();
 			fileSave.Title = "選択項目に名前を付けて保存";
-			fileSave.FileName = selectedFoderName;
+			fileSave.FileName = selectedItemName;
 			// 前回保存操作を行なったフォルダパスを優先的に表示するように設定
 			fileSave.InitialDirectory = this.saveItemDlgPath;
 			// The filter offers only the item's own type. For example, "mp3" gives "MP3
 			// メディアファイル(*.mp3)|*.mp3".
-			fileSave.Filter = selectedFoderExte.ToUpper() + " メディアファイル(*." + selectedFoderExte + ")|*." + selectedFoderExte;
+			fileSave.Filter = selectedItemExte.ToUpper() + " メディアファイル(*." + selectedItemExte + ")|*." + selectedItemExte;
 			
 			// AutoUpgradeEnabledプロパティをリフレクションで調べる
 			PropertyInfo info = typeof(FileDialog).GetProperty("AutoUpgradeEnabled");
@@ -1140,10 +1140,10 @@ namespace Competent_Media_Player
 					var volume = rxVolm.Match(sGetLine);
 					
 					var netRadioTitle = rxTypeNetRadioListTitle.Match(sGetLine);
-					var netRaidoEndTitle = rxTypeNetRadioListEnd.Match(sGetLine);
+					var netRadioEndTitle = rxTypeNetRadioListEnd.Match(sGetLine);
 					
 					// Entryタグの行が見つかったらフラグを立てる
-					if( netRaidoEndTitle.Success && flgComDeduce == false )
+					if( netRadioEndTitle.Success && flgComDeduce == false )
 					{
 						flgComDeduce = true;
 					}

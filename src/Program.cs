@@ -12,7 +12,7 @@ namespace Competent_Media_Player
     /// </summary>
     static class Program
     {
-        //Messogae number
+        //Message number
         private const int WM_COPYDATA = 74;
 
         //for ShowWindow API

@@ -430,7 +430,7 @@ namespace Competent_Media_Player
         /// saved under this spelling.
         /// </summary>
         [System.Configuration.ConfigurationProperty("VisualGrahpics", DefaultValue = false)]
-        public bool VisualGrahpics
+        public bool VisualGraphics
         {
             get
             {
@@ -582,10 +582,10 @@ namespace Competent_Media_Player
         }
 
         /// <summary>
-        /// Update Settinng 
+        /// Update Setting
         /// </summary>
         [System.Configuration.ConfigurationProperty("IsAlreadryUpdate", DefaultValue = false)]
-        public bool IsAlreadryUpdate
+        public bool IsAlreadyUpdate
         {
             get
             {

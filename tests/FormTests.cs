@@ -113,7 +113,7 @@ public class FormTests : IDisposable
     public void SlideShowOfTheFolderImages()
     {
         var options = TestMedia.Field<OptionSettingDialog>(form, "optSettingDialog");
-        options.VisualGrahpics = true;
+        options.VisualGraphics = true;
         options.BackGraphic = SHOWGRAPHIC.SLIDE;
         options.SlideShowTime = 1;
         options.GraphicsPath = TestMedia.TempDir();

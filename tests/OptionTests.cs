@@ -56,7 +56,7 @@ public class OptionTests
                 ((Button)shown.Controls[result == DialogResult.OK ? "button1" : "button2"]).PerformClick();
             });
             Assert.Equal(result, dialog.ShowDialog());
-            Assert.Equal(result == DialogResult.OK ? 800 : 500, dialog.DefalutVolume);
+            Assert.Equal(result == DialogResult.OK ? 800 : 500, dialog.DefaultVolume);
             Assert.Equal(result == DialogResult.OK ? 7 : 3, dialog.SlideShowTime);
         }
     }

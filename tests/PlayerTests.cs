@@ -65,7 +65,7 @@ public class PlayerTests
         var form = new Form();
         var list = new ListBox();
         form.Controls.Add(list);
-        io.AddDragDrog(list, new[] { avi });
+        io.AddDragDrop(list, new[] { avi });
         list.SelectedIndex = 0;
 
         string[] shown = null;

@@ -29,7 +29,7 @@ public class PlaylistEditTests
     /// <summary>名前 (A, B ...) のファイルを順に追加する。同じ名前は同じファイル</summary>
     private void Fill(params string[] names)
     {
-        io.AddDragDrog(list, names.Select(n => File.Exists(Path.Combine(dir, n + ".wav")) ? Path.Combine(dir, n + ".wav") : TestMedia.Wav(dir, n + ".wav", 0.1)).ToArray());
+        io.AddDragDrop(list, names.Select(n => File.Exists(Path.Combine(dir, n + ".wav")) ? Path.Combine(dir, n + ".wav") : TestMedia.Wav(dir, n + ".wav", 0.1)).ToArray());
     }
 
     private string Names()

@@ -47,7 +47,7 @@ public class PlaylistIOTests
     public void WrittenFormatReadsBack(string exte)
     {
         string a = TestMedia.Wav(dir, "春の歌.wav", 0.1), b = TestMedia.Wav(dir, "夏.wav", 0.1);
-        io.AddDragDrog(list, new[] { a, b });
+        io.AddDragDrop(list, new[] { a, b });
         io.SetItemInfo(LISTTYPE.VOLM, 1, "350");
         string path = Path.Combine(dir, "list." + exte);
         File.WriteAllText(path, "");
@@ -87,7 +87,7 @@ public class PlaylistIOTests
     public void ListThatCannotBeReadKeepsTheCurrentList()
     {
         string a = TestMedia.Wav(dir, "春の歌.wav", 0.1);
-        io.AddDragDrog(list, new[] { a });
+        io.AddDragDrop(list, new[] { a });
         string path = Path.Combine(dir, "bad.m3u");
         File.WriteAllText(path, "# a comment\r\n" + a + "\r\n", sjis);
         TestMedia.AnswerMessageBox(DialogResult.OK);
@@ -159,7 +159,7 @@ public class PlaylistIOTests
     [Fact]
     public void ErrorDialogChoiceReachesRestoreProcess()
     {
-        var dialog = new PlayErrorDialog("/none.wav", MultimediaProperty.M_CANNOT_RENDAR_FILE);
+        var dialog = new PlayErrorDialog("/none.wav", MultimediaProperty.M_CANNOT_RENDER_FILE);
         TestMedia.Answer("PlayErrorDialog", shown =>
         {
             ((RadioButton)shown.Controls["radioButton2"]).Checked = true;
