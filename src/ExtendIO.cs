@@ -97,31 +97,31 @@ namespace Competent_Media_Player {
 			List<string> exp_p = new List<string>(), exp_t = new List<string>(), exp_e = new List<string>(), exp_x = new List<string>(), exp_d = new List<string>();
 			// 正規表現のオプション
 			RegexOptions regexOptions = RegexOptions.IgnoreCase | RegexOptions.Compiled;
-			Regex deleg1 = new Regex(@"<TITLE>(?:(?<1>[^""]*)|(?<1>\S*))</TITLE>", regexOptions);
-			Regex deleg2 = new Regex(@"href\s*=\s*(?:""(?<1>[^""]*)""|(?<1>\S+))", regexOptions);
-			Regex deleg3 = new Regex(@"<TITLE>(?:(?<1>[^""]*)|(?<1>\S*))</TITLE>", regexOptions);
-			Regex std = new Regex(@"<\s*Entry\s*\S*>", regexOptions);
-			Match mat1, mat2, mat3, mat4; Encoding enc = Encoding.GetEncoding("shift-jis");
+			Regex listTitleRegex = new Regex(@"<TITLE>(?:(?<1>[^""]*)|(?<1>\S*))</TITLE>", regexOptions);
+			Regex hrefRegex = new Regex(@"href\s*=\s*(?:""(?<1>[^""]*)""|(?<1>\S+))", regexOptions);
+			Regex entryTitleRegex = new Regex(@"<TITLE>(?:(?<1>[^""]*)|(?<1>\S*))</TITLE>", regexOptions);
+			Regex entryRegex = new Regex(@"<\s*Entry\s*\S*>", regexOptions);
+			Match hrefMatch, entryMatch, entryTitleMatch, listTitleMatch; Encoding enc = Encoding.GetEncoding("shift-jis");
 			string readLine; bool head = false;
 			// 行ごとに文字列を読み取り、正規表現マッチを行ってゆく。
 			using (StreamReader sr = new StreamReader(response.GetResponseStream(), enc)) {
 				while (sr.Peek() > -1) {
-					readLine = Convert.ToString(sr.ReadLine());
-					mat1 = deleg2.Match(readLine);
-					mat3 = deleg3.Match(readLine);
-					mat4 = deleg1.Match(readLine);
-					mat2 = std.Match(readLine);
+					readLine = sr.ReadLine();
+					hrefMatch = hrefRegex.Match(readLine);
+					entryTitleMatch = entryTitleRegex.Match(readLine);
+					listTitleMatch = listTitleRegex.Match(readLine);
+					entryMatch = entryRegex.Match(readLine);
 					// Once an Entry tag has been seen, every TITLE line is collected as an entry
 					// title.
-					if (mat2.Success) if (head != true) head = true;
+					if (entryMatch.Success) if (head != true) head = true;
 					// A TITLE seen before any Entry tag is taken as the list's own title and is
 					// not collected.
-					if (mat4.Success & head != true) head = true;
+					if (listTitleMatch.Success & head != true) head = true;
 					else {
 						// Each href adds one item to four parallel lists; the length is given as
 						// "-1".
-						if (mat1.Success) { exp_p.Add(mat1.Groups[1].Value); exp_e.Add(Path.GetExtension(mat1.Groups[1].Value).TrimStart('.').ToLower()); exp_x.Add("-1"); exp_t.Add(Path.GetFileNameWithoutExtension(mat1.Groups[1].Value)); }
-						if (mat3.Success) exp_d.Add(mat3.Groups[1].Value);
+						if (hrefMatch.Success) { exp_p.Add(hrefMatch.Groups[1].Value); exp_e.Add(Path.GetExtension(hrefMatch.Groups[1].Value).TrimStart('.').ToLower()); exp_x.Add("-1"); exp_t.Add(Path.GetFileNameWithoutExtension(hrefMatch.Groups[1].Value)); }
+						if (entryTitleMatch.Success) exp_d.Add(entryTitleMatch.Groups[1].Value);
 					}
 				}
 			}
@@ -150,7 +150,7 @@ namespace Competent_Media_Player {
 					string readLine, fileval = "", viewval = "", ext = "";
 					int f, v, o, i = 0; EXISTTYPE ext_status = EXISTTYPE.NOTHING;
 					while (sr.Peek() > -1) {
-						readLine = Convert.ToString(sr.ReadLine());
+						readLine = sr.ReadLine();
 						// 最初の行が[Playlist]の場合はPLSファイルとみなし処理を継続
 						if (i == 0) { if (readLine.IndexOf("[playlist]") == -1) return false; }
 						else {
@@ -159,7 +159,7 @@ namespace Competent_Media_Player {
 							// 「=」の直後の位置を割り出す
 							o = readLine.IndexOf("=") + 1;
 							if (f != -1 & v == -1) {
-								fileval = System.Convert.ToString(readLine.Remove(f, o)).TrimStart();
+								fileval = readLine.Remove(f, o).TrimStart();
 								ext_status = ExistFile(fileval);
 								// An internet entry without an extension is treated as a stream:
 								// it gets a trailing slash and ext "/none", and SaveProtect is
@@ -172,13 +172,13 @@ namespace Competent_Media_Player {
 								filelst.Add(fileval); extlst.Add(ext); length.Add("-1");
 							} else if (f == -1 & v != -1) {
 								if (System.IO.Path.HasExtension(fileval) == false & ext_status == EXISTTYPE.INTERNET) {
-									viewval = System.Convert.ToString(readLine.Remove(v, o)).TrimStart();
+									viewval = readLine.Remove(v, o).TrimStart();
 									int op = viewval.IndexOf('('), cp = viewval.IndexOf(')');
 									// This removes the first parenthesised part, so "(1/100)
 									// Station" becomes "Station".
 									if (op != -1 & cp > op) viewval = viewval.Remove(op, cp - op + 1).Trim();
 									viewlst.Add(viewval);
-								} else viewlst.Add(System.Convert.ToString(readLine.Remove(v, o)).TrimStart());
+								} else viewlst.Add(readLine.Remove(v, o).TrimStart());
 							}
 						}
 						i++;

@@ -342,32 +342,32 @@ namespace Competent_Media_Player
 		/// <returns>任意のタイム</returns>
 		public string GetDurationTime(DURATIONTYPE dtype)
 		{
-			int hour_n = 0;
-			int minu_n = 0;
-			int seco_n = 0;
+			int hours = 0;
+			int minutes = 0;
+			int seconds = 0;
 
 			// 再生位置の場合は変換方法を選択
 			if(dtype == DURATIONTYPE.POSITION && pps.ViewPlayTime == PLAYTIMEVIEW.LEFT)
-				seco_n = (pfd.Duration - GetDuration(dtype)) / 1000;	// 残り時間
+				seconds = (pfd.Duration - GetDuration(dtype)) / 1000;	// 残り時間
 			else
-				seco_n = GetDuration(dtype) / 1000;
+				seconds = GetDuration(dtype) / 1000;
 
 			// 60秒以上なら分に変換
-			if(seco_n > 59)
+			if(seconds > 59)
 			{
-				minu_n = seco_n / 60;					// 60で割った値は分
-				seco_n = seco_n % 60;					// 60で割った時の余りは秒
+				minutes = seconds / 60;					// 60で割った値は分
+				seconds = seconds % 60;					// 60で割った時の余りは秒
 
 				// 60分以上なら時間に変換
-				if(minu_n > 59)
+				if(minutes > 59)
 				{
-					hour_n = minu_n / 60;				// 再び60で割った値は時間
-					minu_n = minu_n % 60;				// 60で割った時の余りは分
+					hours = minutes / 60;				// 再び60で割った値は時間
+					minutes = minutes % 60;				// 60で割った時の余りは分
 				}
 			}
 
 			// 再生時間を時間・分・秒で表記
-			return ( string.Format("{0:00}:{1:00}:{2:00}", hour_n, minu_n, seco_n) );
+			return ( string.Format("{0:00}:{1:00}:{2:00}", hours, minutes, seconds) );
 		}
 
 		/// <summary>

@@ -86,33 +86,33 @@ namespace Competent_Media_Player {
 			if (File.Exists(dpath) != true) return false;
 
 			RegexOptions regexOptions = RegexOptions.IgnoreCase | RegexOptions.Compiled;
-			Regex deleg1 = new Regex(@"path\s*=\s*(?:""(?<1>[^""]*)""|(?<1>\S+))", regexOptions);
-			Regex deleg2 = new Regex(@"text\s*=\s*(?:""(?<1>[^""]*)""|(?<1>\S+))", regexOptions);
-			Regex deleg3 = new Regex(@"<rpl\s*version\s*=\s*""1.0""\s*>", regexOptions);
+			Regex pathRegex = new Regex(@"path\s*=\s*(?:""(?<1>[^""]*)""|(?<1>\S+))", regexOptions);
+			Regex textRegex = new Regex(@"text\s*=\s*(?:""(?<1>[^""]*)""|(?<1>\S+))", regexOptions);
+			Regex headerRegex = new Regex(@"<rpl\s*version\s*=\s*""1.0""\s*>", regexOptions);
 			Encoding enc = Encoding.GetEncoding("Shift_JIS");
 
 			// テンポラリ変数
 			string readLine = "";
-			string ftext = "", ftence = "";
-			Match mat1, mat2; int i = 0;
+			string entryPath = "", entryText = "";
+			Match pathMatch, textMatch; int i = 0;
 
 			using (StreamReader sr = new StreamReader(dpath, enc)) {
 				while (sr.Peek() > -1) {
-					readLine = Convert.ToString(sr.ReadLine());
+					readLine = sr.ReadLine();
 					// The first line must be the rpl version header, otherwise loading stops and
 					// returns false before anything is added.
-					if (i == 0) if (deleg3.Match(readLine).Success != true) return false;
-					mat1 = deleg1.Match(readLine);
-					mat2 = deleg2.Match(readLine);
+					if (i == 0) if (headerRegex.Match(readLine).Success != true) return false;
+					pathMatch = pathRegex.Match(readLine);
+					textMatch = textRegex.Match(readLine);
 					// A path line takes precedence over a text line. A pair is complete only once
 					// both have been seen, possibly on separate lines, and then both are reset.
-					if (mat1.Success) ftext = mat1.Groups[1].Value;
-					else if (mat2.Success) ftence = mat2.Groups[1].Value;
-					if (ftext != "" & ftence != "") {
+					if (pathMatch.Success) entryPath = pathMatch.Groups[1].Value;
+					else if (textMatch.Success) entryText = textMatch.Groups[1].Value;
+					if (entryPath != "" & entryText != "") {
 						// Entries whose file no longer exists are skipped. Add applies the same
 						// de-duplication and five-entry limit.
-						if (ComplexPlaylist.ExistFile(ftext) != EXISTTYPE.NOTHING) this.Add(ftext, ftence);
-						ftext = ""; ftence = "";
+						if (ComplexPlaylist.ExistFile(entryPath) != EXISTTYPE.NOTHING) this.Add(entryPath, entryText);
+						entryPath = ""; entryText = "";
 					}
 					i++;
 				}
@@ -126,7 +126,6 @@ namespace Competent_Media_Player {
 			Assembly myAssembly = Assembly.GetEntryAssembly();
 			string fileName = Path.GetDirectoryName(myAssembly.Location) + "\\System.rpl";
 			string listFilename = Path.GetFileNameWithoutExtension(fileName);
-			Path.GetExtension(fileName).Remove(0, 1).ToLower();
 
 			string pData = "", outString = "",
 			stHeader = "", treeString = "", text = "", path = "";

@@ -66,11 +66,11 @@ namespace Competent_Media_Player
             // an empty list.
             if (!IsEmpty())
             {
-                int Index1 = lBox.SelectedIndex;
-                int Index2 = 0;
-                // The path is captured before removal because the entry at Index1 is gone once
+                int RemovedIndex = lBox.SelectedIndex;
+                int PlayingIndex = 0;
+                // The path is captured before removal because the entry at RemovedIndex is gone once
                 // RemoveAt runs.
-                string ListPath = GetItemInfo(LISTTYPE.PATH, Index1);
+                string ListPath = GetItemInfo(LISTTYPE.PATH, RemovedIndex);
 
                 // 選択アイテムを削除する
                 RemoveAt(lBox, lBox.SelectedIndex);
@@ -88,34 +88,34 @@ namespace Competent_Media_Player
                     // 停止中の場合
                     if (pfd.PlayState == PLAYSTATE.CLOSED)
                     {
-                        // Removing the last row leaves Index1 equal to the new count. Example: 5
+                        // Removing the last row leaves RemovedIndex equal to the new count. Example: 5
                         // rows, the last one (index 4) is removed, 4 remain, so the selection
                         // wraps to the top.
-                        if (Index1 == Count())
+                        if (RemovedIndex == Count())
                         {
                             lBox.SelectedIndex = 0;
                         }
                         else
                         {
-                            lBox.SelectedIndex = Index1;
+                            lBox.SelectedIndex = RemovedIndex;
                         }
                     }
                     // 再生中又は一時停止中の場合
                     else
                     {
-                        // Index2 is -1 when no remaining entry has the playing path. That case
+                        // PlayingIndex is -1 when no remaining entry has the playing path. That case
                         // triggers MediaInitPlay below.
-                        Index2 = IndexOf(LISTTYPE.PATH, pfd.FilePath);
+                        PlayingIndex = IndexOf(LISTTYPE.PATH, pfd.FilePath);
 
                         // The removed entry had the playing path. If a duplicate of that path
                         // remains, it becomes the playing entry.
                         if (ListPath == pfd.FilePath)
                         {
                             // 再生中のアイテムと同じアイテムが残っている場合（先頭の０番目を含む）
-                            if (Index2 > -1)
+                            if (PlayingIndex > -1)
                             {
-                                pfd.ListNumb = Index2;
-                                lBox.SelectedIndex = Index2;
+                                pfd.ListNumb = PlayingIndex;
+                                lBox.SelectedIndex = PlayingIndex;
                             }
                             else
                             {
@@ -133,24 +133,24 @@ namespace Competent_Media_Player
                         }
                         else
                         {
-                            if (Index1 == Count())
+                            if (RemovedIndex == Count())
                             {
                                 lBox.SelectedIndex = 0;
                             }
                             else
                             {
-                                lBox.SelectedIndex = Index1;
+                                lBox.SelectedIndex = RemovedIndex;
                             }
                         }
 
                         // 再生中のアイテムが無い場合はメディア再生を初期化する
-                        if (Index2 == -1) { this.MediaInitPlay(); }
+                        if (PlayingIndex == -1) { this.MediaInitPlay(); }
                         // 再生中のアイテムがある場合はリスト番号を更新する
                         else
                         {
                             // 再生中以外の項目を削除し、その番号が再生中の番号より下の場合はリスト番号から１を引いて番号を調整する
                             // （再生中の項目を削除した場合は上で残った同じアイテムの番号を設定済み）
-                            if (ListPath != pfd.FilePath && pfd.ListNumb > Index1) { pfd.ListNumb -= 1; }
+                            if (ListPath != pfd.FilePath && pfd.ListNumb > RemovedIndex) { pfd.ListNumb -= 1; }
                         }
                     }
                 }
@@ -236,7 +236,7 @@ namespace Competent_Media_Player
             if (IsEmpty()) return false;
 
             int Index = 0;
-            int ListNumb1 = 0;
+            int RemovedCount = 0;
             int ItemNumb = 0;
             // AllCount is refreshed after each pass because removals shrink the list while
             // ItemNumb walks it.
@@ -260,30 +260,30 @@ namespace Competent_Media_Player
                     for (int i = 0; i < ListRange.Count; i++)
                     {
                         // ListRange holds indexes from before this pass's removals. Each earlier
-                        // removal shifts later rows up one, so ListNumb1 subtracts the number
+                        // removal shifts later rows up one, so RemovedCount subtracts the number
                         // removed so far. Example: A,B,A,A gives [0,2,3]. Index 0 is removed, then
                         // 2-1=1 is removed, and index 3 (now 1) is kept, leaving B,A.
-                        Index = ListRange[i] - ListNumb1;
+                        Index = ListRange[i] - RemovedCount;
 
                         // Skips the last occurrence, which is the one that survives.
-                        if (  !( Index == (ListRange[ListRange.Count - 1]) - ListNumb1 ) & Index > -1  )
+                        if (  !( Index == (ListRange[ListRange.Count - 1]) - RemovedCount ) & Index > -1  )
                         {
                             // リストの削除（削除する項目がリストボックスで選択されている場合は強制的にインデックスが移動する）
                             RemoveAt(lBox, Index);
 
-                            ListNumb1++;
+                            RemovedCount++;
                         }
                     }
                 }
 
                 // 削除があった場合は後ろの項目が詰まって来るので、同じ位置をもう一度調べる
-                if (ListNumb1 == 0) ItemNumb++;
+                if (RemovedCount == 0) ItemNumb++;
 
                 // リスト項目の総数
                 AllCount = Count();
 
                 // リストの削除によって調整された削除数をリセット
-                ListNumb1 = 0;
+                RemovedCount = 0;
             }
 
             // Entries are located again by path and name, because removals change every position.
@@ -318,7 +318,7 @@ namespace Competent_Media_Player
             
             int AllCount = Count();
             int RemoveCount = 0;
-            int LisNumb = lBox.SelectedIndex;
+            int SelectedNumb = lBox.SelectedIndex;
             string Path = GetItemInfo(LISTTYPE.PATH, lBox.SelectedIndex);
             string Name = GetItemInfo(LISTTYPE.NAME, lBox.SelectedIndex);
 
@@ -352,7 +352,7 @@ namespace Competent_Media_Player
                     this.MediaRelease();
 
                     // リストボックスのインデックスは削除前の選択位置にする（範囲外の場合は先頭、空の場合は選択なし）
-                    if (Count() > 0) { lBox.SelectedIndex = (LisNumb < Count()) ? LisNumb : 0; }
+                    if (Count() > 0) { lBox.SelectedIndex = (SelectedNumb < Count()) ? SelectedNumb : 0; }
                 }
             }
             else
@@ -376,7 +376,7 @@ namespace Competent_Media_Player
         #region プレイリストの特定のリスト項目のみを削除する
 
         /// <summary>
-        /// Removes the entries ticked in DeleteSelectDialog. The subtraction of Count2 relies on
+        /// Removes the entries ticked in DeleteSelectDialog. The subtraction of RemovedCount relies on
         /// dialog.GetRange returning ascending indexes.
         /// </summary>
         public void SelectRemoveItems(System.Windows.Forms.Form form, ListBox lBox)
@@ -401,30 +401,30 @@ namespace Competent_Media_Player
                     List<int> ListIndex = new List<int>();
 
                     // リスト項目を削除することによって削除インデックスがズレる数を保存
-                    int Count2 = 0;
+                    int RemovedCount = 0;
 
                     // 削除後の再生中のリスト番号を保存
-                    int Count3 = 0;
+                    int PlayingNumb = 0;
 
                     // 再生中のリスト番号より前で削除した項目の数を保存
-                    int Count4 = 0;
+                    int RemovedBefore = 0;
 
                     // 再生中のパスを保存（再生中でなければデフォルト名）
                     // ※プレイリスト上で削除予定のパスと重複する場合がある
-                    string Point1 = (pfd.ListNumb > -1) ? GetItemInfo(LISTTYPE.PATH, pfd.ListNumb) : ":/<null>";
+                    string PlayingPath = (pfd.ListNumb > -1) ? GetItemInfo(LISTTYPE.PATH, pfd.ListNumb) : ":/<null>";
 
                     // 選択したプレイリスト番号の削除
                     for (int i = 0; i < SelectIndex.Count; i++)
                     {
                         // Example: selected [1,3] removes row 1, then row 3-1=2, which is the
                         // original row 3.
-                        RemoveAt(lBox, SelectIndex[i] - Count2);
+                        RemoveAt(lBox, SelectIndex[i] - RemovedCount);
 
                         // 再生中のリスト番号より前のアイテムを削除した場合はオフセットを１つずつ増やす
-                        if (pfd.ListNumb > SelectIndex[i]) { Count4++; }
+                        if (pfd.ListNumb > SelectIndex[i]) { RemovedBefore++; }
 
-                        // Count2のインクリメント
-                        Count2++;
+                        // RemovedCountのインクリメント
+                        RemovedCount++;
                     }
 
                     // 指定されたアイテムが全て削除された場合
@@ -437,7 +437,7 @@ namespace Competent_Media_Player
                         if (pfd.PlayState != PLAYSTATE.CLOSED) { this.MediaClose(); }
                     }
                     // 再生中のアイテムが無い場合（再生中のアイテムが削除されたパターンを含む）
-                    else if (IndexOf(LISTTYPE.PATH, Point1) == -1)
+                    else if (IndexOf(LISTTYPE.PATH, PlayingPath) == -1)
                     {
                         // 再生中のアイテム（予定）は塵となったので、強制的に０番目（先頭）へ移動する
                         lBox.SelectedIndex = 0;
@@ -453,13 +453,13 @@ namespace Competent_Media_Player
                         if (pfd.PlayState != PLAYSTATE.CLOSED)
                         {
                             // リストボックス上で選択したインデックスの一部から合致するインデックスを抽出
-                            ListIndex = IndexesOf(LISTTYPE.PATH, Point1);
+                            ListIndex = IndexesOf(LISTTYPE.PATH, PlayingPath);
 
                             // ズレ値を考慮した再生中のリスト番号を計算
-                            Count3 = pfd.ListNumb - Count4;
+                            PlayingNumb = pfd.ListNumb - RemovedBefore;
 
                             // ズレ値を考慮したリスト番号が合致するインデックスに無い場合は０番目（先頭）に移動する
-                            if (ListIndex.IndexOf(Count3) == -1)
+                            if (ListIndex.IndexOf(PlayingNumb) == -1)
                             {
                                 lBox.SelectedIndex = 0;
                                 pfd.ListNumb = -1;
@@ -468,7 +468,7 @@ namespace Competent_Media_Player
                             else
                             {
                                 //　番号が一致しない（再生中のアイテムを削除したため）場合は０番目（先頭）に移動する
-                                if (ListIndex[ListIndex.IndexOf(Count3)] != Count3)
+                                if (ListIndex[ListIndex.IndexOf(PlayingNumb)] != PlayingNumb)
                                 {
                                     lBox.SelectedIndex = 0;
                                     pfd.ListNumb = -1;
@@ -476,7 +476,7 @@ namespace Competent_Media_Player
                                 }
                                 else
                                 {
-                                    pfd.ListNumb = Count3;
+                                    pfd.ListNumb = PlayingNumb;
                                     lBox.SelectedIndex = pfd.ListNumb;
                                 }
                             }
@@ -536,48 +536,48 @@ namespace Competent_Media_Player
         /// </summary>
         private void OrderedSort(ListBox lBox)
         {
-            List<string> lp1 = new List<string>();
-            List<string> lp2 = new List<string>();
+            List<string> sortedPaths = new List<string>();
+            List<string> sortedNames = new List<string>();
 
-            List<string> lp3 = new List<string>();
-            List<string> lp4 = new List<string>();
+            List<string> sortedExtes = new List<string>();
+            List<string> sortedVolms = new List<string>();
 
-            List<string> lp7 = new List<string>();
-            List<string> lp8 = new List<string>();
-            List<string> lp9 = new List<string>();
-            List<string> lp10 = new List<string>();
+            List<string> paths = new List<string>();
+            List<string> names = new List<string>();
+            List<string> extes = new List<string>();
+            List<string> volms = new List<string>();
             
             int n = 0;
 
-            lp7.AddRange(GetRange(LISTTYPE.PATH));
-            lp8.AddRange(GetRange(LISTTYPE.NAME));
-            lp9.AddRange(GetRange(LISTTYPE.EXTE));
-            lp10.AddRange(GetRange(LISTTYPE.VOLM));
+            paths.AddRange(GetRange(LISTTYPE.PATH));
+            names.AddRange(GetRange(LISTTYPE.NAME));
+            extes.AddRange(GetRange(LISTTYPE.EXTE));
+            volms.AddRange(GetRange(LISTTYPE.VOLM));
 
             // プレイリストの取得
-            lp1.AddRange(GetRange(LISTTYPE.PATH));
+            sortedPaths.AddRange(GetRange(LISTTYPE.PATH));
             // プレイリストをパス順に昇順で整列する
-            lp1.Sort();
+            sortedPaths.Sort();
 
             for (int i = 0; i < Count(); i++)
             {
                 // IndexOf finds the first remaining row with this path. Removing that row from all
                 // four lists afterwards pairs duplicate paths with their own data in original
                 // order.
-                n = lp7.IndexOf(lp1[i].ToString());
+                n = paths.IndexOf(sortedPaths[i]);
 
-                lp2.Add(lp8[n].ToString());
-                lp3.Add(lp9[n].ToString());
-                lp4.Add(lp10[n].ToString());
+                sortedNames.Add(names[n]);
+                sortedExtes.Add(extes[n]);
+                sortedVolms.Add(volms[n]);
 
-                lp7.RemoveAt(n);
-                lp8.RemoveAt(n);
-                lp9.RemoveAt(n);
-                lp10.RemoveAt(n);
+                paths.RemoveAt(n);
+                names.RemoveAt(n);
+                extes.RemoveAt(n);
+                volms.RemoveAt(n);
             }
 
             Clear(lBox);
-            AddRange(lBox, lp1, lp2, lp3, lp4);
+            AddRange(lBox, sortedPaths, sortedNames, sortedExtes, sortedVolms);
         }
 
         /// <summary>
@@ -585,22 +585,22 @@ namespace Competent_Media_Player
         /// </summary>
         private void ReverseSort(ListBox lBox)
         {
-            List<string> lp1 = new List<string>();
-            List<string> lp2 = new List<string>();
-            List<string> lp3 = new List<string>();
-            List<string> lp4 = new List<string>();
+            List<string> paths = new List<string>();
+            List<string> names = new List<string>();
+            List<string> extes = new List<string>();
+            List<string> volms = new List<string>();
 
 
             for (int i = Count(); i > 0; i--)
             {
-                lp1.Add(GetItemInfo(LISTTYPE.PATH, i - 1));
-                lp2.Add(GetItemInfo(LISTTYPE.NAME, i - 1));
-                lp3.Add(GetItemInfo(LISTTYPE.EXTE, i - 1));
-                lp4.Add(GetItemInfo(LISTTYPE.VOLM, i - 1));
+                paths.Add(GetItemInfo(LISTTYPE.PATH, i - 1));
+                names.Add(GetItemInfo(LISTTYPE.NAME, i - 1));
+                extes.Add(GetItemInfo(LISTTYPE.EXTE, i - 1));
+                volms.Add(GetItemInfo(LISTTYPE.VOLM, i - 1));
             }
 
             Clear(lBox);
-            AddRange(lBox, lp1, lp2, lp3, lp4);
+            AddRange(lBox, paths, names, extes, volms);
         }
 
         /// <summary>
@@ -608,55 +608,55 @@ namespace Competent_Media_Player
         /// </summary>
         private void RandomSort(ListBox lBox)
         {
-            List<string> sp1 = new List<string>();
-            List<string> sp2 = new List<string>();
+            List<string> paths = new List<string>();
+            List<string> shuffledPaths = new List<string>();
 
-            List<string> sp3 = new List<string>();
-            List<string> sp4 = new List<string>();
-            List<string> sp5 = new List<string>();
-            List<string> sp6 = new List<string>();
+            List<string> shuffledNames = new List<string>();
+            List<string> shuffledExtes = new List<string>();
+            List<string> shuffledVolms = new List<string>();
+            List<string> names = new List<string>();
 
-            List<string> sp7 = new List<string>();
-            List<string> sp8 = new List<string>();
-            List<string> sp11 = new List<string>();
+            List<string> extes = new List<string>();
+            List<string> volms = new List<string>();
+            List<string> undrawnPaths = new List<string>();
 
-            sp11.AddRange(GetRange(LISTTYPE.PATH));
-            sp1.AddRange(GetRange(LISTTYPE.PATH));
-            sp6.AddRange(GetRange(LISTTYPE.NAME));
-            sp7.AddRange(GetRange(LISTTYPE.EXTE));
-            sp8.AddRange(GetRange(LISTTYPE.VOLM));
+            undrawnPaths.AddRange(GetRange(LISTTYPE.PATH));
+            paths.AddRange(GetRange(LISTTYPE.PATH));
+            names.AddRange(GetRange(LISTTYPE.NAME));
+            extes.AddRange(GetRange(LISTTYPE.EXTE));
+            volms.AddRange(GetRange(LISTTYPE.VOLM));
 
             System.Random rnd = new Random();
-            int Count1 = 0;
-            int Count2 = 0;
+            int drawn = 0;
+            int n = 0;
 
             for (int i = 0; i < Count(); i++)
             {
                 // Next(n) returns 0..n-1, so each draw picks from the paths not yet taken.
-                Count1 = rnd.Next(sp11.Count);
+                drawn = rnd.Next(undrawnPaths.Count);
 
-                sp2.Add(sp11[Count1].ToString());
-                sp11.RemoveAt(Count1);
+                shuffledPaths.Add(undrawnPaths[drawn]);
+                undrawnPaths.RemoveAt(drawn);
             }
 
             for (int i = 0; i < Count(); i++)
             {
                 // As in OrderedSort, the matched row is removed so that duplicate paths each
                 // consume one original row.
-                Count2 = sp1.IndexOf(sp2[i].ToString());
+                n = paths.IndexOf(shuffledPaths[i]);
 
-                sp3.Add(sp6[Count2].ToString());
-                sp4.Add(sp7[Count2].ToString());
-                sp5.Add(sp8[Count2].ToString());
+                shuffledNames.Add(names[n]);
+                shuffledExtes.Add(extes[n]);
+                shuffledVolms.Add(volms[n]);
 
-                sp1.RemoveAt(Count2);
-                sp6.RemoveAt(Count2);
-                sp7.RemoveAt(Count2);
-                sp8.RemoveAt(Count2);
+                paths.RemoveAt(n);
+                names.RemoveAt(n);
+                extes.RemoveAt(n);
+                volms.RemoveAt(n);
             }
 
             Clear(lBox);
-            AddRange(lBox, sp2, sp3, sp4, sp5);
+            AddRange(lBox, shuffledPaths, shuffledNames, shuffledExtes, shuffledVolms);
         }
 
         #endregion

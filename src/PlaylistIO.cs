@@ -798,7 +798,7 @@ namespace Competent_Media_Player
 				while( sr.Peek() > -1 )
 				{
 					// 各コメントを検出するための代入用変数
-					string strGetLine = Convert.ToString(sr.ReadLine());
+					string strGetLine = sr.ReadLine();
 					
 					// Extended
 					// #EXTM3Uの位置
@@ -907,7 +907,7 @@ namespace Competent_Media_Player
 				while( sr.Peek() > -1 )
 				{
 					// StreamReaderでテキストを読み込んだものを各行格納用変数に入れる
-					getLine = Convert.ToString(sr.ReadLine());
+					getLine = sr.ReadLine();
 					
 					// Only the first line is checked for the "[playlist]" header. Every later line
 					// is parsed as a File or Title entry.
@@ -1126,7 +1126,7 @@ namespace Competent_Media_Player
 				{
 					// 行番号0でヘッダーが一致しない場合は読み込み失敗とする
 					// 各プレイリストから項目の追加取得を行う
-					string sGetLine = Convert.ToString(sr.ReadLine());
+					string sGetLine = sr.ReadLine();
 					// A file whose first line is not this format's header is rejected before
 					// anything is released or cleared. The current list stays intact.
 					if( num == 0 & !rxInput.Match(sGetLine).Success )
@@ -1305,7 +1305,7 @@ namespace Competent_Media_Player
 				while( sr.Peek() > -1 )
 				{
 					// 行番号0でヘッダーが一致しない場合は読み込み失敗とする
-					string getLine = Convert.ToString(sr.ReadLine());
+					string getLine = sr.ReadLine();
 					// The first line must contain the KbMIDI header text, matched without regard
 					// to case. Otherwise the current list is left untouched.
 					if( num == 0 & !rxInput.Match(getLine).Success )
@@ -1379,7 +1379,7 @@ namespace Competent_Media_Player
 				while( sr.Peek() > -1 )
 				{
 					// 行番号0でヘッダーが一致しない場合は読み込み失敗とする
-					string getLine = Convert.ToString(sr.ReadLine());
+					string getLine = sr.ReadLine();
 					if( num == 0 & !rxInput.Match(getLine).Success )
 					{
 						return false;
@@ -1449,7 +1449,7 @@ namespace Competent_Media_Player
 				while( sr.Peek() > -1 )
 				{
 					// 行番号0でヘッダーが一致しない場合は読み込み失敗とする
-					string getLine = Convert.ToString(sr.ReadLine());
+					string getLine = sr.ReadLine();
 					// Only the first line is checked for the <ALSONG_PL> header.
 					if( num == 0 & !rxInput.Match(getLine).Success )
 					{
@@ -1545,7 +1545,7 @@ namespace Competent_Media_Player
 				while( sr.Peek() > -1 )
 				{
 					// 指定文字を行番号0で発見できなかった場合は処理拒否する
-					getLine = Convert.ToString(sr.ReadLine());
+					getLine = sr.ReadLine();
 					// The first line must be the dfp 1.1 header that SaveSystemPlaylist writes.
 					// Any other file is refused and the current list is kept.
 					if( num == 0 & !rxInput.Match(getLine).Success )

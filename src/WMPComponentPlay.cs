@@ -271,9 +271,9 @@ namespace Competent_Media_Player
 		/// <returns>任意のタイム</returns>
 		public string GetDurationTime(DURATIONTYPE dtype)
 		{
-			int hour_n = 0;
-			int minu_n = 0;
-			int seco_n = 0;
+			int hours = 0;
+			int minutes = 0;
+			int seconds = 0;
 			
 			// 再生位置の場合は変換方法を選択
 			if(dtype == DURATIONTYPE.POSITION)
@@ -281,35 +281,35 @@ namespace Competent_Media_Player
 				switch(pps.ViewPlayTime)
 				{
 					case PLAYTIMEVIEW.PASSAGE:			// 経過時間
-						seco_n = GetDuration(dtype) / 1000;
+						seconds = GetDuration(dtype) / 1000;
 						break;
 
 					case PLAYTIMEVIEW.LEFT:				// 残り時間
 						// Remaining time uses the stored Duration, not the live media length, so
 						// it is only right once Duration has been set in milliseconds.
-						seco_n = (pfd.Duration - GetDuration(dtype)) / 1000;
+						seconds = (pfd.Duration - GetDuration(dtype)) / 1000;
 						break;
 				}
 			}
 			else
-				seco_n = GetDuration(dtype) / 1000;
+				seconds = GetDuration(dtype) / 1000;
 
 			// 60秒以上なら分に変換
-			if(seco_n > 59)
+			if(seconds > 59)
 			{
-				minu_n = seco_n / 60;					// 60で割った値は分
-				seco_n = seco_n % 60;					// 60で割った時の余りは秒
+				minutes = seconds / 60;					// 60で割った値は分
+				seconds = seconds % 60;					// 60で割った時の余りは秒
 
 				// 60分以上なら時間に変換
-				if(minu_n > 59)
+				if(minutes > 59)
 				{
-					hour_n = minu_n / 60;				// 再び60で割った値は時間
-					minu_n = minu_n % 60;				// 60で割った時の余りは分
+					hours = minutes / 60;				// 再び60で割った値は時間
+					minutes = minutes % 60;				// 60で割った時の余りは分
 				}
 			}
 
 			// 再生時間を時間・分・秒で表記
-			return ( string.Format("{0:00}:{1:00}:{2:00}", hour_n, minu_n, seco_n) );
+			return ( string.Format("{0:00}:{1:00}:{2:00}", hours, minutes, seconds) );
 		}
 
 		/// <summary>
@@ -456,28 +456,28 @@ namespace Competent_Media_Player
 		/// <param name="label">ストリーム情報を表示するラベル</param>
 		public void StreamTimeView(Label label)
 		{
-			int hour_n = 0;
-			int minu_n = 0;
-			int seco_n = 0;
+			int hours = 0;
+			int minutes = 0;
+			int seconds = 0;
 			
-			seco_n = GetDuration(DURATIONTYPE.POSITION) / 1000;
+			seconds = GetDuration(DURATIONTYPE.POSITION) / 1000;
 
 			// 60秒以上なら分に変換
-			if(seco_n > 59)
+			if(seconds > 59)
 			{
-				minu_n = seco_n / 60;						// 60で割った値は分
-				seco_n = seco_n % 60;						// 60で割った時の余りは秒
+				minutes = seconds / 60;						// 60で割った値は分
+				seconds = seconds % 60;						// 60で割った時の余りは秒
 
 				// 60分以上なら時間に変換
-				if(minu_n > 59)
+				if(minutes > 59)
 				{
-					hour_n = minu_n / 60;					// 再び60で割った値は時間
-					minu_n = minu_n % 60;					// 60で割った時の余りは分
+					hours = minutes / 60;					// 再び60で割った値は時間
+					minutes = minutes % 60;					// 60で割った時の余りは分
 				}
 			}
 
 			// 再生時間を時間・分・秒で表記
-			label.Text = string.Format("{0:00}:{1:00}:{2:00}", hour_n, minu_n, seco_n) + @" / 00:00:00";
+			label.Text = string.Format("{0:00}:{1:00}:{2:00}", hours, minutes, seconds) + @" / 00:00:00";
 		}
 
 		/// <summary>
