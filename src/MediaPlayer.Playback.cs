@@ -226,7 +226,7 @@ namespace Competent_Media_Player
           wcPlay.SetVolume(trackBar2.Value);
           // SHOUTCAST streams cannot be seeked, so the seek bar is disabled for them. CD tracks
           // stay seekable.
-          trackBar1.Enabled = (pps.PlayMediaMode == PLAYMEDIAMODE.SHOUTCAST) ? false : true;
+          trackBar1.Enabled = pps.PlayMediaMode != PLAYMEDIAMODE.SHOUTCAST;
           trackBar1.Maximum = wcPlay.GetDuration(DURATIONTYPE.LENGTH);
           pfd.Duration = wcPlay.GetDuration(DURATIONTYPE.LENGTH);
           pfd.PlayTime = wcPlay.GetDurationTime(DURATIONTYPE.LENGTH);
@@ -286,15 +286,15 @@ namespace Competent_Media_Player
         switch (optSettingDialog.TitleBarPrefix)
         {
           case TITLEBAROPT.FILE:
-            titleText = System.IO.Path.GetFileNameWithoutExtension(pfd.FilePath) + " - Competent Media Player";
+            titleText = System.IO.Path.GetFileNameWithoutExtension(pfd.FilePath) + " - " + APP_TITLE;
 
             break;
           case TITLEBAROPT.PATH:
-            titleText = pfd.FilePath + " - Competent Media Player";
+            titleText = pfd.FilePath + " - " + APP_TITLE;
 
             break;
           case TITLEBAROPT.TITLE:
-            titleText = pfd.FileName + " - Competent Media Player";
+            titleText = pfd.FileName + " - " + APP_TITLE;
 
             break;
           default:
@@ -678,7 +678,7 @@ namespace Competent_Media_Player
         }
         // Width follows the video's aspect ratio; for example, 640x480 with a height of 360 gives
         // a width of 480.
-        sizeX = (int)(sizeY * (double)aspect);
+        sizeX = (int)(sizeY * aspect);
         if (sizeX > (Screen.PrimaryScreen.WorkingArea.Width - 214))
         {
           sizeX = Screen.PrimaryScreen.WorkingArea.Width - dsWidth - 214;
@@ -786,13 +786,13 @@ namespace Competent_Media_Player
         // example, in a 400x300 frame at 16:9 the width would be 533, so the result becomes
         // 400x225 with a top offset of 37.
         frameHeight = rframeHeight;
-        frameWidth = (int)(frameHeight * (double)aspecth1);
+        frameWidth = (int)(frameHeight * aspecth1);
         frameLeft = rframeLeft + (rframeWidth - frameWidth) / 2;
         frameTop = rframeTop;
         if (frameWidth > rframeWidth)
         {
           frameWidth = rframeWidth;
-          frameHeight = (int)(frameWidth * (double)aspectv1);
+          frameHeight = (int)(frameWidth * aspectv1);
           frameLeft = rframeLeft;
           frameTop = rframeTop + (rframeHeight - frameHeight) / 2;
         }
